@@ -1,4 +1,3 @@
-using KC.Framework.Base;
 using UnityEngine;
 using DD;
 

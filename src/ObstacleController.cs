@@ -598,7 +598,7 @@ public class ObstacleController : MonoBehaviour
 		}
 		if (base.transform.parent.GetComponent<FollowObstacle>() != null)
 		{
-			base.transform.parent.GetComponent<FollowObstacle>().SetIsHaveChargedBoltFunc(aIsHaveChargedBolt: true, mTarget);
+			base.transform.parent.GetComponent<FollowObstacle>().SetIsHaveChargedBoltFunc(aIsHaveChargedBoltFunc: true, mTarget);
 		}
 		// Movement stops for 0.5 seconds and only resumes if the game is still in the PlayGame
 		// state.
@@ -612,7 +612,7 @@ public class ObstacleController : MonoBehaviour
 				}
 				if (base.transform.parent.GetComponent<FollowObstacle>() != null)
 				{
-					base.transform.parent.GetComponent<FollowObstacle>().SetIsHaveChargedBoltFunc(aIsHaveChargedBolt: false, mTempTarget);
+					base.transform.parent.GetComponent<FollowObstacle>().SetIsHaveChargedBoltFunc(aIsHaveChargedBoltFunc: false, mTempTarget);
 				}
 			}
 		});

@@ -39,6 +39,9 @@ public enum ObstaclesStateType
     MoveUpDown = 8,
     RotateSelf = 9,
     None=10,
+    CenterZScale = 11,
+    MoveToTarget = 12,
+    MovePath = 13,
 }
 /// <summary>
 /// Shape used for overlap tests. Corner means the four fixed screen-corner boxes. None means no
@@ -50,6 +53,8 @@ public enum ObstacleAreaType
     Rectangle=2,
     Corner=3,
     None=4,
+    // The zero value, held by an area type nobody has set.
+    Default = 0,
 }
 /// <summary>
 /// Picks a free cell for one obstacle or reward, given the pieces already placed, and then sets up

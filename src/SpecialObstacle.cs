@@ -1,7 +1,6 @@
 using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Experimental.Director;
 using UnityEngine.SceneManagement;
 public class SpecialObstacle : MonoBehaviour
 {
