@@ -5,7 +5,11 @@ namespace UnityEngine
     public partial class Sprite : Object { }
     public partial class Texture : Object { }
     public partial class Mesh : Object { }
-    public partial class AudioClip : Object { }
+    public partial class AudioClip : Object
+    {
+        /// <summary>The clip's length in seconds; a blank clip lasts nothing.</summary>
+        public float length { get { return 0f; } }
+    }
 
     /// <summary>A shader; every shader is supported.</summary>
     public partial class Shader : Object
