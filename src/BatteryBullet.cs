@@ -1,4 +1,3 @@
-using KC.Framework.Base;
 using UnityEngine;
 using DD;
 
@@ -41,8 +40,8 @@ public class BatteryBullet : MonoBehaviour {
     {
         if (collider.gameObject.tag == "SnakeHead")
         {
-            // Vibrates for 50 ms, then shows game over on the snake head that was hit.
-            DD.DDVibrator.Vibrate毫秒(50);
+            // Vibrates for 50 ms when the setting allows, then shows game over on the snake head that was hit.
+            if (GamePref.sInstance.mIsEarthquakeDong) DD.DDVibrator.Vibrate毫秒(50);
             collider.gameObject.GetComponent<Snake>().GameOverShow();
             Destroy(this.gameObject);
         }

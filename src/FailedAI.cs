@@ -1,4 +1,3 @@
-using KC.Framework.Base;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
@@ -352,7 +351,7 @@ public class FailedAI : MonoBehaviour
                     else
                     {
                         mFailedSceneLucky.transform.parent.gameObject.transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.2f).OnComplete(() => {
-                            mFailedSceneLucky.transform.parent.gameObject.transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.2f);
+                            mFailedSceneLucky.transform.parent.gameObject.transform.DOScale(new Vector3(1, 1, 1), 0.2f);
                         });
                     }
                 },

@@ -66,6 +66,7 @@ public class MainAI : MonoBehaviour
 
     private void Awake()
     {
+        GameGlobalInit.Init();//第一个场景启动时初始化游戏
         DDEvent.AddListener(this, GameEventType.ShowSnakeType_修改蛇的皮肤类型, ShowSnakeType);//监听事件修改
         DDEvent.AddListener(this, GameEventType.ChangeCoin_修改金币的个数, ChangeCoin);//监听事件修改
         DDEvent.AddListener(this, GameEventType.ChangePhysicalStrengthCount_修改体力值, ChangePhysicalStrengthCount);//监听事件修改

@@ -657,7 +657,7 @@ public class Snake : MonoBehaviour
 
                 if (GamePref.sInstance.mInvincibleState == false)
                 {
-                    DD.DDVibrator.Vibrate毫秒(50);
+                    if (GamePref.sInstance.mIsEarthquakeDong) DD.DDVibrator.Vibrate毫秒(50);
                     GameOverShow();
                 }
                 else
@@ -775,7 +775,7 @@ public class Snake : MonoBehaviour
 
                 collider.gameObject.transform.parent.parent.gameObject.SetActive(false);
                 GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().ChangeLevel();
-                DD.DDVibrator.Vibrate毫秒(50);
+                if (GamePref.sInstance.mIsEarthquakeDong) DD.DDVibrator.Vibrate毫秒(50);
                 GameOverShow();
                 DD.DDLog.Log(collider.gameObject.transform.parent.parent.gameObject.name);
             }
@@ -1033,7 +1033,7 @@ public class Snake : MonoBehaviour
 
             collider.gameObject.transform.parent.parent.gameObject.SetActive(false);
             GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().ChangeLevel();
-            DD.DDVibrator.Vibrate毫秒(50);
+            if (GamePref.sInstance.mIsEarthquakeDong) DD.DDVibrator.Vibrate毫秒(50);
             GameOverShow();
         }
     }

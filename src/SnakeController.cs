@@ -591,7 +591,7 @@ public class SnakeController : MonoBehaviour
 
         if (collider.gameObject.tag == "Obstacle" || collider.gameObject.tag == "Wall")
         {
-            DDVibrator.Vibrate毫秒(50);
+            if (GamePref.sInstance.mIsEarthquakeDong) DDVibrator.Vibrate毫秒(50);
 
             if (GamePref.sInstance.mIsHaveMagneticThrough)
             {

@@ -58,7 +58,7 @@ public class SupportSnakeController : MonoBehaviour
             GamePref.sInstance.mGameState != GamePref.GameState.StartSuccseeed &&
             GamePref.sInstance.mGameState != GamePref.GameState.GameSuccseeed &&
             GamePref.sInstance.mGameState != GamePref.GameState.PauseGame &&
-            GamePref.sInstance.mGameState != GamePref.GameState.PlayGame &&
+            GamePref.sInstance.mGameState != GamePref.GameState.MainMenu &&
             GamePref.sInstance.mGameState != GamePref.GameState.PlayThrough &&
             GamePref.sInstance.mGameState != GamePref.GameState.StartThrough &&
             GamePref.sInstance.mGameState != GamePref.GameState.EndThrough &&
