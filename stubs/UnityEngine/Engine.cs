@@ -89,7 +89,7 @@ namespace UnityEngine
     /// <summary>The screen's size in pixels, set by EnginePlayer.SetScreen.</summary>
     public static partial class Screen
     {
-        internal static int sWidth, sHeight;
+        internal static int sWidth = 1080, sHeight = 1920;
         public static int width { get { return sWidth; } }
         public static int height { get { return sHeight; } }
     }

@@ -28,8 +28,6 @@ namespace UnityEngine
         /// <summary>True once the game asked to quit.</summary>
         public static bool HasQuit;
 
-        static EnginePlayer() { Reset(); }
-
         /// <summary>Starts a fresh process: no objects, one empty scene, no saved prefs, time 0.</summary>
         public static void Reset()
         {

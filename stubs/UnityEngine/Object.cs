@@ -134,7 +134,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo tField in tType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (sInternalFields.Contains(tField.Name) || tField.IsInitOnly || tField.IsNotSerialized) continue;
+                    if (sInternalFields.Contains(tField.Name) || tField.IsInitOnly || tField.GetCustomAttribute<NonSerializedAttribute>() != null) continue;
                     if (!aAllFields && !tField.IsPublic && tField.GetCustomAttribute<SerializeField>() == null) continue;
                     if (typeof(Delegate).IsAssignableFrom(tField.FieldType)) continue;
                     tField.SetValue(aTo, CopyValue(tField.GetValue(aFrom), aMap));

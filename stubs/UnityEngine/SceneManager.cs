@@ -48,6 +48,8 @@ namespace UnityEngine.SceneManagement
         internal static SceneData sActive;
         internal static SceneData sDontDestroy = new SceneData("DontDestroyOnLoad");
 
+        static SceneManager() { Reset(); }
+
         public static int sceneCount { get { return sScenes.Count; } }
         public static Scene GetSceneAt(int aIndex) { return new Scene(sScenes[aIndex]); }
         public static Scene GetActiveScene() { return new Scene(sActive); }
