@@ -7,26 +7,15 @@ using Xunit;
 /// <summary>
 /// The framework rules the game's jobs rest on: events, the scene stack, delayed calls and the pool.
 /// </summary>
-public class DDTests
+public class DDTests : GameTest
 {
     private class Probe : MonoBehaviour
     {
     }
 
-    private static List<string> LoadedScenes()
-    {
-        List<string> lNames = new List<string>();
-        for (int i = 0; i < SceneManager.sceneCount; i++)
-        {
-            lNames.Add(SceneManager.GetSceneAt(i).name);
-        }
-        return lNames;
-    }
-
     [Fact]
     public void EventsReachListenersAndSkipDestroyedOwners()
     {
-        EnginePlayer.Reset();
         Probe lKept = new GameObject("Kept").AddComponent<Probe>();
         Probe lGone = new GameObject("Gone").AddComponent<Probe>();
         List<string> lHeard = new List<string>();
@@ -47,7 +36,6 @@ public class DDTests
     [Fact]
     public void SceneStackPushesPopsAndReplaces()
     {
-        EnginePlayer.Reset();
         DDLoadLevel.LoadRoot("main");
         DDLoadLevel.PushScene("ShopScene");
         DDLoadLevel.PushScene("SettingScene");
@@ -70,7 +58,6 @@ public class DDTests
     [Fact]
     public void NamedDelayCallFiresAfterItsDelayAndDelayKillCancelsIt()
     {
-        EnginePlayer.Reset();
         Transform lCaller = new GameObject("Caller").transform;
         Probe lOther = new GameObject("Other").AddComponent<Probe>();
         List<int> lFired = new List<int>();
@@ -94,7 +81,6 @@ public class DDTests
     [Fact]
     public void DespawnedObjectIsReusedByTheNextSpawnOfItsPath()
     {
-        EnginePlayer.Reset();
         DDLoadLevel.LoadRoot("GameScene");
         Scene lScene = SceneManager.GetActiveScene();
         GameObject lBullet = DDPool.SpawnGO(lScene, "Prefabs/Bullet/Bullet/BulletBlue");

@@ -6,12 +6,11 @@ using Xunit;
 /// GamePref keeps what a player owns in PlayerPrefs and nothing else; AutoFunction sells a skin only
 /// when the coins cover it.
 /// </summary>
-public class GamePrefTests
+public class GamePrefTests : GameTest
 {
     [Fact]
     public void KeptMembersLiveInPlayerPrefsUntilTheQuitButtonErasesThem()
     {
-        UnityEngine.EnginePlayer.Reset();
         GamePref lPref = GamePref.sInstance;
 
         // What an earlier run stored is what the game reads.
@@ -40,7 +39,6 @@ public class GamePrefTests
     [Fact]
     public void PerRunMembersAreNotStored()
     {
-        UnityEngine.EnginePlayer.Reset();
         GamePref lPref = GamePref.sInstance;
 
         lPref.mCandyNumber = 5;
@@ -60,7 +58,6 @@ public class GamePrefTests
     [Fact]
     public void TheSkinTipBuysTheOfferedSkinOnlyWhenTheCoinsCoverIt()
     {
-        UnityEngine.EnginePlayer.Reset();
         GamePref lPref = GamePref.sInstance;
         ButtonController lButtons = new GameObject("ButtonController").AddComponent<ButtonController>();
         EventSystem.current.SetSelectedGameObject(new GameObject("BuyButton"));

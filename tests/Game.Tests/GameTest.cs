@@ -3,6 +3,7 @@ using System.Reflection;
 using DD;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Base of the game's tests: each test starts a fresh process (engine, saved prefs, the game's
@@ -32,6 +33,31 @@ public abstract class GameTest
 
     /// <summary>Reads a private field the game computed.</summary>
     protected static T Get<T>(object aTarget, string aField) { return (T)Field(aTarget.GetType(), aField).GetValue(aTarget); }
+
+    /// <summary>The names of the loaded scenes, the root first.</summary>
+    protected static string[] LoadedScenes()
+    {
+        var tNames = new string[SceneManager.sceneCount];
+        for (int i = 0; i < tNames.Length; i++) tNames[i] = SceneManager.GetSceneAt(i).name;
+        return tNames;
+    }
+
+    /// <summary>Places objects into a loaded scene, as its scene file holds them: a pushed scene loads additively and is not the active one.</summary>
+    protected static void InScene(string aScene, Action aPlace)
+    {
+        Scene tActive = SceneManager.GetActiveScene();
+        SceneManager.SetActiveScene(SceneManager.GetSceneByName(aScene));
+        aPlace();
+        SceneManager.SetActiveScene(tActive);
+    }
+
+    /// <summary>Places a script into a loaded scene (see InScene).</summary>
+    protected static T PlaceIn<T>(string aScene, string aPath) where T : Component
+    {
+        T tPlaced = null;
+        InScene(aScene, () => tPlaced = Place<T>(aPath));
+        return tPlaced;
+    }
 
     protected static void SetStatic(Type aType, string aField, object aValue) { Field(aType, aField).SetValue(null, aValue); }
 

@@ -18,22 +18,6 @@ public class MenuJobTests : GameTest
         return Place<ButtonController>("/MainSceneCanvas/ButtonController");
     }
 
-    // Places a script in a pushed scene, as that scene's file holds it: pushed scenes load
-    // additively and do not become the active scene.
-    private static T PlaceIn<T>(string aScene, string aPath) where T : Component
-    {
-        Scene tActive = SceneManager.GetActiveScene();
-        SceneManager.SetActiveScene(SceneManager.GetSceneByName(aScene));
-        T tPlaced = Place<T>(aPath);
-        SceneManager.SetActiveScene(tActive);
-        return tPlaced;
-    }
-
-    private static string[] LoadedScenes()
-    {
-        return Enumerable.Range(0, SceneManager.sceneCount).Select(i => SceneManager.GetSceneAt(i).name).ToArray();
-    }
-
     // Job 1: the menu's first start runs the game's init, shows the first story scene and makes
     // the one AutoController, which a return to the menu does not make again.
     [Fact]

@@ -214,16 +214,6 @@ public class ResultJobTests : GameTest
         aSnake.gameObject.SendMessage("OnTriggerEnter", lObstacle.AddComponent<BoxCollider>());
     }
 
-    /// <summary>Places a script in a scene loaded on top, as that scene's file holds it.</summary>
-    private static T PlaceIn<T>(string aScene, string aPath) where T : Component
-    {
-        Scene lActive = SceneManager.GetActiveScene();
-        SceneManager.SetActiveScene(SceneManager.GetSceneByName(aScene));
-        T lPlaced = Place<T>(aPath);
-        SceneManager.SetActiveScene(lActive);
-        return lPlaced;
-    }
-
     /// <summary>Gives placeholders (children named after their fields) a component the scripts read from them.</summary>
     private static GameObject[] Give<T>(Component aPlaced, params string[] aChildren) where T : Component
     {
@@ -257,13 +247,4 @@ public class ResultJobTests : GameTest
         }
     }
 
-    private static string[] LoadedScenes()
-    {
-        List<string> lNames = new List<string>();
-        for (int i = 0; i < SceneManager.sceneCount; i++)
-        {
-            lNames.Add(SceneManager.GetSceneAt(i).name);
-        }
-        return lNames.ToArray();
-    }
 }

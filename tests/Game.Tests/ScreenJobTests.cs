@@ -12,25 +12,6 @@ using Xunit;
 /// </summary>
 public class ScreenJobTests : GameTest
 {
-    private static List<string> LoadedScenes()
-    {
-        List<string> lNames = new List<string>();
-        for (int i = 0; i < SceneManager.sceneCount; i++)
-        {
-            lNames.Add(SceneManager.GetSceneAt(i).name);
-        }
-        return lNames;
-    }
-
-    /// <summary>Places a scene's objects into that loaded scene, as its scene file holds them.</summary>
-    private static void InScene(string aScene, Action aPlace)
-    {
-        Scene lActive = SceneManager.GetActiveScene();
-        SceneManager.SetActiveScene(SceneManager.GetSceneByName(aScene));
-        aPlace();
-        SceneManager.SetActiveScene(lActive);
-    }
-
     /// <summary>A button object of a scene, with the Button and Image a UI button carries.</summary>
     private static GameObject PlaceButton(string aPath)
     {
