@@ -15,9 +15,7 @@ namespace UnityEngine
         public string tag { get { return mGameObject.tag; } set { mGameObject.tag = value; } }
         internal override string GetName() { return mGameObject == null ? base.GetName() : mGameObject.name; }
         internal override void SetName(string aName) { if (mGameObject == null) base.SetName(aName); else mGameObject.name = aName; }
-        public bool CompareTag(string aTag) { return mGameObject.tag == aTag; }
         public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
-        public Component GetComponent(Type aType) { return mGameObject.GetComponent(aType); }
         public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>(bool aIncludeInactive = false) { return mGameObject.GetComponentInChildren<T>(aIncludeInactive); }
         public T[] GetComponentsInChildren<T>(bool aIncludeInactive = false) { return mGameObject.GetComponentsInChildren<T>(aIncludeInactive); }
@@ -63,7 +61,6 @@ namespace UnityEngine
         internal List<Coroutine> mCoroutines = new List<Coroutine>();
         internal List<KeyValuePair<string, float>> mInvokes = new List<KeyValuePair<string, float>>();
 
-        public static void print(object aMessage) { Debug.Log(aMessage); }
 
         /// <summary>Runs the routine up to its first yield now, then on the frame loop.</summary>
         public Coroutine StartCoroutine(IEnumerator aRoutine)
@@ -74,14 +71,10 @@ namespace UnityEngine
             return tCoroutine;
         }
 
-        public void StopCoroutine(Coroutine aCoroutine) { if (aCoroutine != null) aCoroutine.mDone = true; }
         public void StopAllCoroutines() { foreach (Coroutine tCoroutine in mCoroutines) tCoroutine.mDone = true; }
 
         /// <summary>Calls the named method after aTime seconds of game time.</summary>
         public void Invoke(string aMethodName, float aTime) { mInvokes.Add(new KeyValuePair<string, float>(aMethodName, Time.time + aTime)); }
-        public void CancelInvoke() { mInvokes.Clear(); }
-        public void CancelInvoke(string aMethodName) { mInvokes.RemoveAll(i => i.Key == aMethodName); }
-        public bool IsInvoking(string aMethodName) { return mInvokes.Exists(i => i.Key == aMethodName); }
     }
 
     public partial class YieldInstruction { }
@@ -103,6 +96,4 @@ namespace UnityEngine
         public WaitForSeconds(float aSeconds) { mSeconds = aSeconds; }
     }
 
-    public partial class WaitForEndOfFrame : YieldInstruction { }
-    public partial class WaitForFixedUpdate : YieldInstruction { }
 }

@@ -3,8 +3,6 @@
 namespace UnityEngine
 {
     public partial class Sprite : Object { }
-    public partial class Texture : Object { }
-    public partial class Mesh : Object { }
     public partial class AudioClip : Object
     {
         /// <summary>The clip's length in seconds; a blank clip lasts nothing.</summary>
@@ -21,7 +19,6 @@ namespace UnityEngine
     public partial class Material : Object
     {
         public Shader shader { get; set; }
-        public Color color { get; set; } = Color.white;
         public Material(Shader aShader) { shader = aShader; }
         private Material() { }
     }
@@ -54,7 +51,6 @@ namespace UnityEngine
         public void SetColors(Color aStart, Color aEnd) { startColor = aStart; endColor = aEnd; }
         public void SetWidth(float aStart, float aEnd) { startWidth = aStart; endWidth = aEnd; }
         public void SetPosition(int aIndex, Vector3 aPosition) { mPositions[aIndex] = aPosition; }
-        public Vector3 GetPosition(int aIndex) { return mPositions[aIndex]; }
     }
 
     /// <summary>A camera; its viewport maps linearly to a 10 x 10 world square around it.</summary>
@@ -84,7 +80,6 @@ namespace UnityEngine
     {
         private readonly System.Collections.Generic.Dictionary<string, bool> mBools = new System.Collections.Generic.Dictionary<string, bool>();
         public void SetBool(string aName, bool aValue) { mBools[aName] = aValue; }
-        public bool GetBool(string aName) { return mBools.TryGetValue(aName, out bool tValue) && tValue; }
     }
 
     /// <summary>Plays nothing; keeps its clip, volume and playing state.</summary>
@@ -105,7 +100,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Clear() { }
     }
 
     public partial class Collider : Component

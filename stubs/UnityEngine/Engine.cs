@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime { get; set; } = 1f / 60f;
         public static float timeScale { get { return sTimeScale; } set { sTimeScale = Mathf.Max(0f, value); } }
@@ -44,7 +43,6 @@ namespace UnityEngine
     /// <summary>A finger on the screen.</summary>
     public partial struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public TouchPhase phase { get; set; }
     }
@@ -63,7 +61,6 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int aButton) { return aButton == 0 && sDown; }
         public static bool GetMouseButtonUp(int aButton) { return aButton == 0 && sUp; }
         public static bool GetKeyDown(KeyCode aKey) { return sKeysDown.Contains(aKey); }
-        public static bool GetKey(KeyCode aKey) { return sKeysDown.Contains(aKey); }
 
         internal static void BeginFrame(Touch? aTouch, List<KeyCode> aKeys)
         {
@@ -96,14 +93,11 @@ namespace UnityEngine
 
     public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
 
-    public enum RuntimePlatform { WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
 
     /// <summary>The running app.</summary>
     public static partial class Application
     {
         public static SystemLanguage systemLanguage { get { return EnginePlayer.SystemLanguage; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-        public static bool isPlaying { get { return true; } }
         public static void Quit() { EnginePlayer.Quit(); }
     }
 
@@ -118,7 +112,6 @@ namespace UnityEngine
         public static float GetFloat(string aKey, float aDefault = 0f) { return sValues.TryGetValue(aKey, out object v) && v is float f ? f : aDefault; }
         public static string GetString(string aKey, string aDefault = "") { return sValues.TryGetValue(aKey, out object v) && v is string s ? s : aDefault; }
         public static bool HasKey(string aKey) { return sValues.ContainsKey(aKey); }
-        public static void DeleteKey(string aKey) { sValues.Remove(aKey); }
         public static void DeleteAll() { sValues.Clear(); }
         public static void Save() { }
     }
@@ -128,7 +121,6 @@ namespace UnityEngine
     {
         internal static readonly Dictionary<string, Object> sAssets = new Dictionary<string, Object>();
 
-        public static Object Load(string aPath) { return Load<GameObject>(aPath); }
 
         public static T Load<T>(string aPath) where T : Object
         {
@@ -156,8 +148,6 @@ namespace UnityEngine
     public static partial class Debug
     {
         public static void Log(object aMessage) { Console.WriteLine(aMessage); }
-        public static void LogWarning(object aMessage) { Console.WriteLine("Warning: " + aMessage); }
-        public static void LogError(object aMessage) { Console.WriteLine("Error: " + aMessage); }
         public static void LogException(Exception aException) { Console.WriteLine("Exception: " + aException); }
         public static void DrawLine(Vector3 aStart, Vector3 aEnd) { }
     }

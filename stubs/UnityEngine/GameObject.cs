@@ -32,7 +32,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
-        public bool CompareTag(string aTag) { return tag == aTag; }
         public bool activeSelf { get { return mActiveSelf; } }
         public bool activeInHierarchy
         {

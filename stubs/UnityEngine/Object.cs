@@ -43,7 +43,6 @@ namespace UnityEngine
         public static implicit operator bool(Object aObject) { return !IsNull(aObject); }
         public override bool Equals(object aOther) { return aOther is Object o ? this == o : aOther == null && IsNull(this); }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
-        public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
         /// <summary>Marks the object to be destroyed at the end of the frame (after aDelay seconds).</summary>
         public static void Destroy(Object aObject, float aDelay = 0f)

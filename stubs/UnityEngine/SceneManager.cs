@@ -19,8 +19,6 @@ namespace UnityEngine.SceneManagement
         internal SceneData mData;
         internal Scene(SceneData aData) { mData = aData; }
         public string name { get { return mData == null ? null : mData.mName; } }
-        public bool isLoaded { get { return mData != null && (SceneManager.sScenes.Contains(mData) || mData == SceneManager.sDontDestroy); } }
-        public bool IsValid() { return mData != null; }
 
         public GameObject[] GetRootGameObjects()
         {
