@@ -83,17 +83,17 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponents<T>() { return FindAll<T>(false, true, false).ToArray(); }
+        public T[] GetComponents<T>() { return FindAll<T>(false, false).ToArray(); }
 
         public T GetComponentInChildren<T>(bool aIncludeInactive = false)
         {
-            List<T> tAll = FindAll<T>(aIncludeInactive, true, true);
+            List<T> tAll = FindAll<T>(aIncludeInactive, true);
             return tAll.Count > 0 ? tAll[0] : default(T);
         }
 
-        public T[] GetComponentsInChildren<T>(bool aIncludeInactive = false) { return FindAll<T>(aIncludeInactive, true, true).ToArray(); }
+        public T[] GetComponentsInChildren<T>(bool aIncludeInactive = false) { return FindAll<T>(aIncludeInactive, true).ToArray(); }
 
-        internal List<T> FindAll<T>(bool aIncludeInactive, bool aSelf, bool aChildren)
+        internal List<T> FindAll<T>(bool aIncludeInactive, bool aChildren)
         {
             var tResult = new List<T>();
             Collect(this, tResult, aIncludeInactive, aChildren);
