@@ -37,6 +37,27 @@ public static class Player
         tField.SetValue(aPlaced, tHeld);
     }
 
+    /// <summary>
+    /// Nests a placed script's placeholders aDepth levels inside an image, as the scenes hold
+    /// them: a level number in its badge, a progress text in its icon.
+    /// </summary>
+    public static void Frame(Component aPlaced, int aDepth, params string[] aChildren)
+    {
+        foreach (string tName in aChildren)
+        {
+            Transform tChild = aPlaced.transform.Find(tName);
+            Transform tInner = aPlaced.transform;
+            for (int i = 0; i < aDepth; i++)
+            {
+                Transform tFrame = new GameObject(tName + "Frame" + i).transform;
+                tFrame.SetParent(tInner, false);
+                if (i == 0) tFrame.gameObject.AddComponent<Image>();
+                tInner = tFrame;
+            }
+            tChild.SetParent(tInner, false);
+        }
+    }
+
     /// <summary>Loads the main scene and places its menu, as the scene file holds it.</summary>
     public static MainAI OpenMainScene()
     {
@@ -51,15 +72,7 @@ public static class Player
         tRoot.Find("mButtonGameObjects0").gameObject.AddComponent<Animator>();
         tRoot.Find("mGuide_mask").gameObject.AddComponent<Guide>();
         // Each level number sits in a badge image two levels up.
-        for (int i = 0; i < 3; i++)
-        {
-            var tBadge = new GameObject("LevelBadge" + i);
-            tBadge.AddComponent<Image>();
-            tBadge.transform.SetParent(tRoot, false);
-            var tFrame = new GameObject("Frame");
-            tFrame.transform.SetParent(tBadge.transform, false);
-            tRoot.Find("mMainSceneLeveNumber" + i).SetParent(tFrame.transform, false);
-        }
+        Frame(tMenu, 2, "mMainSceneLeveNumber0", "mMainSceneLeveNumber1", "mMainSceneLeveNumber2");
         return tMenu;
     }
 
@@ -70,7 +83,7 @@ public static class Player
         Transform tRoot = tMenu.transform;
         Console.WriteLine("Coins:   " + tRoot.Find("mCoinnumber").GetComponent<Text>().text);
         Console.WriteLine("Stamina: " + tRoot.Find("mPhysicalStrength1").GetComponent<Text>().text + " / 80");
-        Console.WriteLine("Level:   " + tRoot.Find("LevelBadge1/Frame/mMainSceneLeveNumber1").GetComponent<Text>().text);
+        Console.WriteLine("Level:   " + tRoot.Find("mMainSceneLeveNumber1Frame0/mMainSceneLeveNumber1Frame1/mMainSceneLeveNumber1").GetComponent<Text>().text);
         string tScenes = "";
         for (int i = 0; i < SceneManager.sceneCount; i++) tScenes += (i > 0 ? ", " : "") + SceneManager.GetSceneAt(i).name;
         Console.WriteLine("Scenes:  " + tScenes);

@@ -34,6 +34,13 @@ public abstract class GameTest
     /// <summary>Reads a private field the game computed.</summary>
     protected static T Get<T>(object aTarget, string aField) { return (T)Field(aTarget.GetType(), aField).GetValue(aTarget); }
 
+    /// <summary>Points a placed script's reference at the scene's own object, in the stead of its blank placeholder.</summary>
+    protected static void Refer(Component aOwner, string aField, Component aObject)
+    {
+        UnityEngine.Object.DestroyImmediate(Get<Component>(aOwner, aField).gameObject);
+        Set(aOwner, aField, aObject);
+    }
+
     /// <summary>The names of the loaded scenes, the root first.</summary>
     protected static string[] LoadedScenes()
     {

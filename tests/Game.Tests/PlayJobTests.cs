@@ -36,15 +36,7 @@ public class PlayJobTests : GameTest
         GameAI lAI = Place<GameAI>("/GameSceneCanvas/GameAI");
         lAI.gameObject.AddComponent<Image>();
         Transform lHud = lAI.transform;
-        for (int i = 0; i < 3; i++)
-        {
-            GameObject lBadge = new GameObject("LevelBadge" + i);
-            lBadge.AddComponent<Image>();
-            lBadge.transform.SetParent(lHud, false);
-            GameObject lFrame = new GameObject("Frame");
-            lFrame.transform.SetParent(lBadge.transform, false);
-            lHud.Find("mLevelNumber" + i).SetParent(lFrame.transform, false);
-        }
+        Player.Frame(lAI, 2, "mLevelNumber0", "mLevelNumber1", "mLevelNumber2");
         lHud.Find("mGameSceneSettingBuuton").gameObject.AddComponent<Button>();
         RectTransform lBackGround = (RectTransform)lHud.Find("mGameSceneBackGround");
         lBackGround.anchoredPosition = new Vector2(540, 960);
@@ -117,13 +109,6 @@ public class PlayJobTests : GameTest
         Player.Hold(aPlaced, aField, aLength);
     }
 
-    /// <summary>Points aOwner's reference at the scene's own object, in the stead of its blank placeholder.</summary>
-    private static void Refer(Component aOwner, string aField, Component aObject)
-    {
-        UnityEngine.Object.DestroyImmediate(Get<Component>(aOwner, aField).gameObject);
-        Set(aOwner, aField, aObject);
-    }
-
     /// <summary>Waits for the snake's next bullet and lets it hit aTarget.</summary>
     private static void Shoot(Snake aSnake, GameObject aTarget)
     {
@@ -152,7 +137,7 @@ public class PlayJobTests : GameTest
         EnginePlayer.Run(0.1f);
 
         Assert.Equal(GamePref.GameState.PlayGame, lPref.mGameState);
-        Assert.Equal("3", GameObject.Find("/GameSceneCanvas/GameAI/LevelBadge1/Frame/mLevelNumber1").GetComponent<Text>().text);
+        Assert.Equal("3", GameObject.Find("/GameSceneCanvas/GameAI/mLevelNumber1Frame0/mLevelNumber1Frame1/mLevelNumber1").GetComponent<Text>().text);
         // 10 to 30 candies, a third of them shown (a half when that is 4 or fewer).
         int lCandies = lPref.mSubCandyNumber;
         Assert.InRange(lCandies, 10, 30);

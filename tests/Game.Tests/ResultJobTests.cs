@@ -159,15 +159,15 @@ public class ResultJobTests : GameTest
         lBoard.SetActive(false);
         GameController lController = Place<GameController>("/GameSceneCanvas/GameSceneParent/GameType3");
         Snake lSnake = Place<Snake>("/GameSceneCanvas/GameSceneParent/GameType3/Snake");
-        Replace(lController, "mSnakeScript", lSnake);
-        Replace(lSnake, "mController", lController);
+        Refer(lController, "mSnakeScript", lSnake);
+        Refer(lSnake, "mController", lController);
         lSnake.gameObject.AddComponent<SphereCollider>();
         lController.enabled = false;
         lBoard.SetActive(true);
 
         GameAI lAI = Place<GameAI>("/GameSceneCanvas/GameAI");
-        Frame(lAI, 1, "mGameProgress", "mSliderGameObjects");
-        Frame(lAI, 2, "mLevelNumber0", "mLevelNumber1", "mLevelNumber2");
+        Player.Frame(lAI, 1, "mGameProgress", "mSliderGameObjects");
+        Player.Frame(lAI, 2, "mLevelNumber0", "mLevelNumber1", "mLevelNumber2");
         Give<Button>(lAI, "mGameSceneSettingBuuton");
         return lSnake;
     }
@@ -191,19 +191,10 @@ public class ResultJobTests : GameTest
     {
         T lScreen = PlaceIn<T>(aScene, aPath);
         string lPrefix = "m" + aScene;
-        Frame(lScreen, 2, lPrefix + "LevelFrontNumer", lPrefix + "LevelCurrentNumber", lPrefix + "LevelNextNumber");
+        Player.Frame(lScreen, 2, lPrefix + "LevelFrontNumer", lPrefix + "LevelCurrentNumber", lPrefix + "LevelNextNumber");
         Give<Light>(lScreen, "mLight");
         Give<Button>(lScreen, lPrefix + "NormalButton0", lPrefix + "ThreeTimesButton0");
         return lScreen;
-    }
-
-    /// <summary>Points a placed script's reference at another placed object, dropping the blank placeholder.</summary>
-    private static void Replace(Component aPlaced, string aField, Component aValue)
-    {
-        GameObject lBlank = aPlaced.transform.Find(aField).gameObject;
-        lBlank.SetActive(false);
-        Object.Destroy(lBlank);
-        Set(aPlaced, aField, aValue);
     }
 
     /// <summary>The head meets an obstacle, delivered as the engine delivers a trigger.</summary>
@@ -225,26 +216,4 @@ public class ResultJobTests : GameTest
         }
         return lGiven;
     }
-
-    /// <summary>
-    /// Nests placeholders aDepth levels inside an image, as the scenes hold them: the progress text
-    /// in its icon, a level number in its badge.
-    /// </summary>
-    private static void Frame(Component aPlaced, int aDepth, params string[] aChildren)
-    {
-        foreach (string lName in aChildren)
-        {
-            Transform lChild = aPlaced.transform.Find(lName);
-            Transform lInner = aPlaced.transform;
-            for (int i = 0; i < aDepth; i++)
-            {
-                Transform lFrame = new GameObject(lName + "Frame" + i).transform;
-                lFrame.SetParent(lInner, false);
-                if (i == 0) lFrame.gameObject.AddComponent<Image>();
-                lInner = lFrame;
-            }
-            lChild.SetParent(lInner, false);
-        }
-    }
-
 }
