@@ -1583,6 +1583,7 @@ public class ButtonController : MonoBehaviour
             }
             if (!flag)
             {
+                GamePref.sInstance.mHistoryGameState = GamePref.sInstance.mGameState;
                 DDLoadLevel.PushScene("LuckyScene");
             }
         }
@@ -1705,6 +1706,7 @@ public class ButtonController : MonoBehaviour
                  }
                  if (!flag)
                  {
+                     GamePref.sInstance.mHistoryGameState = GamePref.sInstance.mGameState;
                      DDLoadLevel.PushScene("LuckyScene");
                  }
                  go.GetComponent<Button>().enabled = true;

@@ -116,21 +116,33 @@ public class ResultJobTests : GameTest
     }
 
     // Job 15: with the ad watched, the spin pays the run's coins times the slot the pointer stops
-    // on (3x to 10x), clears the run's coins and the luck, then loads main.
+    // on (3x to 10x), clears the run's coins and the luck, then loads main. A spin whose ad is not
+    // watched leaves the game state as it was when the spin opened.
     [Fact]
     public void LuckySpinMultipliesRunCoinsIntoCoinsAndResetsLuck()
     {
-        // A full luck meter's three-times button pushes the spin over the level.
+        // A full luck meter's three-times button on FailedScene pushes the spin over the level;
+        // the death had saved the running state and set GameOver.
         DDLoadLevel.LoadRoot("GameScene");
-        DDLoadLevel.PushScene("LuckyScene");
+        DDLoadLevel.PushScene("FailedScene");
+        GamePref.sInstance.mHistoryGameState = GamePref.GameState.PlayGame;
+        GamePref.sInstance.mGameState = GamePref.GameState.GameOver;
         GamePref.sInstance.mCurrentCoinNumber = 10;
         GamePref.sInstance.mLuckyValue = 100;
+        Press(PlaceIn<Button>("FailedScene", "/FailedSceneCanvas/mFailedSceneThreeTimesButton0").gameObject);
+        PlaceIn<ButtonController>("FailedScene", "/FailedSceneCanvas/ButtonController").OnFailedSceneThreeTimesButtonClick();
+        Assert.Equal(new[] { "GameScene", "FailedScene", "LuckyScene" }, LoadedScenes());
+
         LuckySceneAI lSpin = PlaceIn<LuckySceneAI>("LuckyScene", "/LuckySceneCanvas/LuckySceneAI");
         GameObject lStart = Give<Button>(lSpin, "mLuckySceneStartButton")[0];
         EnginePlayer.Frame();
-        DDAd.sInstance.pIsWatchedForTest = true;
+        ButtonController lButtons = PlaceIn<ButtonController>("LuckyScene", "/LuckySceneCanvas/ButtonController");
         Press(lStart);
-        PlaceIn<ButtonController>("LuckyScene", "/LuckySceneCanvas/ButtonController").OnLuckySceneStartButtonClick();
+        lButtons.OnLuckySceneStartButtonClick();
+        Assert.Equal(GamePref.GameState.GameOver, GamePref.sInstance.mGameState);
+
+        DDAd.sInstance.pIsWatchedForTest = true;
+        lButtons.OnLuckySceneStartButtonClick();
         EnginePlayer.Run(4.1f);
 
         // Slot i sits at -45i degrees (within 15) and pays i + 3 times.
