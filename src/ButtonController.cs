@@ -1416,6 +1416,8 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
         GamePool.SpawnPlayAudio_点击按钮的声音(go.GetComponent<Transform>());
+        GamePref.sInstance.mIsPlayAudio = !GamePref.sInstance.mIsPlayAudio;
+        GameObject.Find("/PauseSceneCanvas/PauseAI").GetComponent<PauseAI>().ShowAudioState();
 
     }
 

@@ -186,6 +186,30 @@ public class ScreenJobTests : GameTest
     }
 
     [Fact]
+    public void PauseAudioButtonTogglesTheMusic()
+    {
+        DDLoadLevel.LoadRoot("GameScene");
+        // The level's music plays on behind the pause screen.
+        GamePool.PlayBackGroundAudio背景音乐();
+        DDLoadLevel.PushScene("PauseScene");
+        PauseAI lPause = PlaceIn<PauseAI>("PauseScene", "/PauseSceneCanvas/PauseAI");
+        Get<GameObject[]>(lPause, "mSliderGameObjects")[0].AddComponent<Slider>();
+        Get<GameObject>(lPause, "mLight").AddComponent<Light>();
+        GameObject lAudio = Get<GameObject[]>(lPause, "mButtonGameObjects")[1];
+        EnginePlayer.Frame();
+        Assert.Empty(EnginePlayer.Exceptions);
+        ButtonController lButtons = Buttons();
+
+        Press(lAudio);
+        lButtons.OnPauseSceneAudioButtonClick();
+        Assert.False(GamePref.sInstance.mIsPlayAudio);
+        Assert.False(DDPool.sGlobalMusic.isPlaying);
+        lButtons.OnPauseSceneAudioButtonClick();
+        Assert.True(GamePref.sInstance.mIsPlayAudio);
+        Assert.True(DDPool.sGlobalMusic.isPlaying);
+    }
+
+    [Fact]
     public void StoryStartButtonsMoveToTheNextStoryThenPopBackToTheMenu()
     {
         // A new player's first visit to the menu opens story 0.
