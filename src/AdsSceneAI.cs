@@ -75,6 +75,17 @@ public class AdsSceneAI : MonoBehaviour
         Text coinNumber = coinEffect.transform.Find("CoinNumber").GetComponent<Text>();
         coinNumber.text = "+" + tempCoinCount;
         coinNumber.gameObject.transform.DOLocalMoveY(120f, 2f, false);
+        bool credited = false;
+        System.Action credit = () =>
+        {
+            if (credited)
+            {
+                return;
+            }
+            credited = true;
+            GamePref.sInstance.mCoin += tempCoinCount;
+            DD.DDEvent.SendEvent(GameEventType.ChangeCoin_修改金币的个数, null);
+        };
         // Coins are credited only after the label fades in (1.5s), holds (0.5s) and fades out
         // (1s), about 3s in total.
         coinNumber.DOColor(new Color(1f, 1f, 1f, 1f), 1.5f).OnComplete(() =>
@@ -83,14 +94,13 @@ public class AdsSceneAI : MonoBehaviour
             {
                 coinNumber.DOColor(new Color(1f, 1f, 1f, 0f), 1f).OnComplete(() =>
                 {
-                    GamePref.sInstance.mCoin += tempCoinCount;
-                    DD.DDEvent.SendEvent(GameEventType.ChangeCoin_修改金币的个数, null);
+                    credit();
                 });
             });
         });
 
-        // The scene pops at 3s, the same moment the credit callback fires, so the two races; the
-        // callbacks run on this component.
+        // The scene pops at 3s, the same moment the credit callback fires, so whichever runs first
+        // credits the coins; the callbacks run on this component.
         DD._DDDelayExtention.DelayCall(this, 3f, () =>
         {
             // A None origin returns to None; any other origin returns to GameOver.
@@ -102,6 +112,7 @@ public class AdsSceneAI : MonoBehaviour
             {
                 GamePref.sInstance.mGameState = GamePref.GameState.GameOver;
             }
+            credit();
             DD.DDLoadLevel.PopScene(1);
         });
     }
