@@ -29,10 +29,10 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        // All press tweens share id 350. Killing them first stops a previous button's bounce from
-        // finishing mid-way, and the scale is then reset because a killed tween can leave the
-        // button at 0.9.
-        DG.Tweening.DOTween.Kill(350);
+        // All press tweens share id 350. Completing them first finishes a previous button's bounce
+        // at once so its callbacks still run, and the scale is then reset because a killed tween
+        // can leave the button at 0.9.
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         // The button stays disabled until the bounce finishes, so repeated taps cannot push the
         // shop scene twice.
@@ -75,7 +75,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -116,7 +116,7 @@ public class ButtonController : MonoBehaviour
 
         // The parent is scaled rather than the button itself, so the whole stamina icon group
         // bounces.
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.GetComponent<Button>().enabled = false;
         go.transform.parent.transform.localScale = Vector3.one;
         go.transform.parent.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -166,7 +166,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -196,7 +196,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -245,7 +245,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -311,7 +311,7 @@ public class ButtonController : MonoBehaviour
 
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -383,7 +383,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -451,7 +451,7 @@ public class ButtonController : MonoBehaviour
         var isCanUp = true;
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -623,7 +623,7 @@ public class ButtonController : MonoBehaviour
         var isCanUp = true;
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -787,7 +787,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -836,7 +836,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -879,7 +879,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -924,7 +924,7 @@ public class ButtonController : MonoBehaviour
 
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -1281,7 +1281,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1315,7 +1315,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -1361,7 +1361,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1497,7 +1497,7 @@ public class ButtonController : MonoBehaviour
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
         GamePref.sInstance.mHistoryGameState = GamePref.sInstance.mGameState;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.GetComponent<Button>().enabled = false;
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1535,7 +1535,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1557,7 +1557,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1615,7 +1615,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1653,7 +1653,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1675,7 +1675,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1743,7 +1743,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -1769,7 +1769,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2168,7 +2168,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -2193,7 +2193,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -2345,7 +2345,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
 
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -2365,7 +2365,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2400,7 +2400,7 @@ public class ButtonController : MonoBehaviour
 
         GamePool.SpawnPlayAudio_点击按钮的声音(go.GetComponent<Transform>());
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.GetComponent<Button>().enabled = false;
 
@@ -2437,7 +2437,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2474,7 +2474,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2510,7 +2510,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2543,7 +2543,7 @@ public class ButtonController : MonoBehaviour
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
 
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
@@ -2565,7 +2565,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2584,7 +2584,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2604,7 +2604,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>
@@ -2630,7 +2630,7 @@ public class ButtonController : MonoBehaviour
     {
         var go = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
 
-        DG.Tweening.DOTween.Kill(350);
+        DG.Tweening.DOTween.Kill(350, true);
         go.transform.localScale = Vector3.one;
         go.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f)
             .SetId(350).OnComplete(() =>

@@ -67,6 +67,12 @@ public class ScreenJobTests : GameTest
         float lDamage = lPref.mWeaponCurrentDamageValue;
         Assert.Equal(236f, lPrice);
 
+        // The skin button is still bouncing when the damage button is tapped.
+        GameObject lSkin = PlaceButton("/MainSceneCanvas/SkinButton");
+        Press(lSkin);
+        lButtons.OnMainSceneSkinButtonClick();
+        EnginePlayer.Run(0.1f);
+
         // Too few coins: nothing changes and the "not enough coins" tip shows.
         lPref.mCoin = lPrice - 1;
         Press(lDamageButton);
@@ -77,6 +83,11 @@ public class ScreenJobTests : GameTest
         GameObject lTip = Get<GameObject[]>(lMenu, "mTipe")[0];
         Assert.True(lTip.activeSelf);
         Assert.Same(Get<Sprite[]>(lMenu, "mTipeSprites")[11], lTip.GetComponent<Image>().sprite);
+
+        // The skin button's bounce was not cut short: it opened the shop and took taps again.
+        EnginePlayer.Run(0.5f);
+        Assert.Contains("ShopScene", LoadedScenes());
+        Assert.True(lSkin.GetComponent<Button>().enabled);
 
         // Enough coins: the price is paid and the damage rises with the level.
         lPref.mCoin = lPrice + 50;
