@@ -43,8 +43,8 @@ public class CandyController : MonoBehaviour {
 	public void NarrowTrigger(object data) {
 		mIsEnlargeTrigger = false;
 		float radius = GetComponent<SphereCollider>().radius;
-		// Shrinks only while above half the original, so 7 returns to 1 and 1 is left alone.
-		if (radius > mTriggerRadius / 2) {
+		// Shrinks only while above 1.5 times the original, so 7 returns to 1 and 1 is left alone.
+		if (radius > mTriggerRadius * 1.5f) {
 			GetComponent<SphereCollider> ().radius = radius / 7;
 		}
 	}

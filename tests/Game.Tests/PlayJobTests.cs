@@ -223,7 +223,10 @@ public class PlayJobTests : GameTest
         GameController lGame = OpenGameScene();
         EnginePlayer.Run(0.1f);
         Snake lSnake = lGame.GetSnake();
-        CandyController lCandy = lGame.GetCandyParent().GetComponentInChildren<CandyController>();
+        CandyController[] lCandies = lGame.GetCandyParent().GetComponentsInChildren<CandyController>();
+        CandyController lCandy = lCandies[0];
+        SphereCollider lOtherCandy = lCandies[1].GetComponent<SphereCollider>();
+        float lRadius = lOtherCandy.radius;
 
         lSnake.SendMessage("OnTriggerEnter", lCandy.GetComponent<Collider>());
         EnginePlayer.Frame();
@@ -236,6 +239,9 @@ public class PlayJobTests : GameTest
         lSnake.SendMessage("OnTriggerEnter", lObstacle.GetComponent<Collider>());
         Assert.Equal(GamePref.GameState.GameOver, lPref.mGameState);
         Assert.Equal(1, lPref.mDeathCount);
+        // The end of the run narrows only triggers that a magnet enlarged: the other candies keep
+        // their size.
+        Assert.Equal(lRadius, lOtherCandy.radius);
         // With three segments the resurrection offer waits 0.1 s x (3 + 10).
         EnginePlayer.Run(1.4f);
         Assert.Equal("ResurrectionScene", SceneManager.GetSceneAt(SceneManager.sceneCount - 1).name);
