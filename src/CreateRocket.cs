@@ -119,6 +119,8 @@ public class CreateRocket : MonoBehaviour
 				GameObject rocketEffect2 = collider.gameObject.GetComponentInChildren<RocketEffect>().GetRocketEffect();
 				Material showMaterial2 = collider.gameObject.GetComponentInChildren<RocketEffect>().GetShowMaterial();
 				float mRocketEffectScale2 = collider.gameObject.GetComponentInChildren<RocketEffect>().mRocketEffectScale;
+				if (rocketEffect2 != null)
+				{
 				Transform[] componentsInChildren5 = rocketEffect2.GetComponentsInChildren<Transform>();
 				for (int k = 0; k < componentsInChildren5.Length; k++)
 				{
@@ -141,6 +143,7 @@ public class CreateRocket : MonoBehaviour
 						componentsInChildren7[m].material = showMaterial2;
 					}
 				}
+				}
 				UnityEngine.Object.Destroy(collider.gameObject);
 			}
 			else
@@ -148,6 +151,8 @@ public class CreateRocket : MonoBehaviour
 				GameObject rocketEffect3 = collider.gameObject.transform.parent.GetComponentInChildren<RocketEffect>().GetRocketEffect();
 				Material showMaterial3 = collider.gameObject.transform.parent.GetComponentInChildren<RocketEffect>().GetShowMaterial();
 				float mRocketEffectScale3 = collider.gameObject.transform.parent.GetComponentInChildren<RocketEffect>().mRocketEffectScale;
+				if (rocketEffect3 != null)
+				{
 				Transform[] componentsInChildren8 = rocketEffect3.GetComponentsInChildren<Transform>();
 				for (int n = 0; n < componentsInChildren8.Length; n++)
 				{
@@ -169,6 +174,7 @@ public class CreateRocket : MonoBehaviour
 					{
 						componentsInChildren10[l].material = showMaterial3;
 					}
+				}
 				}
 				UnityEngine.Object.Destroy(collider.gameObject.transform.parent.gameObject);
 			}
@@ -211,7 +217,7 @@ public class CreateRocket : MonoBehaviour
 		// Searches slots 13 down to 1 for the new end; the array needs at least 14 entries.
 		for (int num = 13; num > 0; num--)
 		{
-			if (!(array2[num] != null))
+			if (!(array2[num] != null) || array2[num] == go)
 			{
 				continue;
 			}
