@@ -115,10 +115,10 @@ public class FunnelBulletParentController : MonoBehaviour {
 		newForerunner.transform.position = transform.position;
 		newForerunner.transform.localScale = new Vector3(10, 10, 10);
 		float dis = Vector3.Distance (newForerunner.transform.position, mTarget.transform.position);
-		// A 10 degree test step about the tentative axis; if it brings the probe nearer the target
+		// A 10 degree test step about the tentative axis; if it takes the probe farther from the target
 		// that axis points the wrong way, so the opposite one is used.
 		newForerunner.transform.RotateAround (mPointCenter.transform.position, mTempObstacleDir.transform.position - mPointCenter.transform.position, 10);
-		if (Vector3.Distance (newForerunner.transform.position, mTarget.transform.position) < dis) {
+		if (Vector3.Distance (newForerunner.transform.position, mTarget.transform.position) > dis) {
 			mObstacleDir.transform.position = mPointCenter.transform.position + (-backThroughObstacleDir.transform.position + frontThroughObstacleDir.transform.position) / Vector3.Distance (backThroughObstacleDir.transform.position, frontThroughObstacleDir.transform.position) * 2.7f;
 		} else {
 			mObstacleDir.transform.position = mTempObstacleDir.transform.position;
