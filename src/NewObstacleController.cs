@@ -120,6 +120,7 @@ public class NewObstacleController : MonoBehaviour {
 							obj.transform.localScale = new Vector3(100, 100, 100);
 							GamePool.SpawnPlayAudio_障碍被消失的声音(this);
 							GameObject rocketEffect = GetComponent<RocketEffect>().GetRocketEffect();
+							if(rocketEffect != null) {
 							Material showMaterial = GetComponent<RocketEffect>().GetShowMaterial();
 							Transform[] showTransforms = rocketEffect.GetComponentsInChildren<Transform>();
 							for(int i = 0; i < showTransforms.Length; i++) {
@@ -135,6 +136,7 @@ public class NewObstacleController : MonoBehaviour {
 								for(int i = 0; i < showMateri.Length; i++) {
 									showMateri[i].material = showMaterial;
 								}
+							}
 							}
 							if(mSelfDetonate != null && mSelfDetonate.tag == "ObstacleEffect") {
 								// The delay-call key is recorded in the shared list so that a kill
