@@ -631,7 +631,7 @@ public class NewObstacleParent : MonoBehaviour
 
         mTempSmall.transform.RotateAround(mPointCenterGameObject.transform.position, mTempObstacleDir.transform.position - mPointCenterGameObject.transform.position, 10);
 
-        if (Vector3.Distance(mTempSmall.transform.position, mTmpPoint[0].transform.position) < tmpdistance)
+        if (Vector3.Distance(mTempSmall.transform.position, aChargedBolt.transform.position) < tmpdistance)
         {
             this.mObstacleDir.transform.position = mTempObstacleDir.transform.position;
             this.mReverseObstacleDir.transform.position = mPointCenterGameObject.transform.position + (-mRelativeMiddle1.transform.position + mRelativeMiddle2.transform.position) / Vector3.Distance(mRelativeMiddle1.transform.position, mRelativeMiddle2.transform.position) * 2.7f;
