@@ -540,6 +540,10 @@ public class ObstacleController : MonoBehaviour
 			{
 				GamePref.sInstance.mObstacleParent.Remove(base.gameObject);
 			}
+			if (GamePref.sInstance.mShowObstacleParent.Contains(base.gameObject))
+			{
+				GamePref.sInstance.mShowObstacleParent.Remove(base.gameObject);
+			}
 			if (mIsDivision && !mIsDivisioned && mDivisionIndex < 3)
 			{
 				GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentInChildren<GameController>().CreateDivisionObstacle(base.transform.parent.gameObject, UnityEngine.Random.Range(2, 4), mDivisionIndex, mDivisionGameObject, mDivisionedPos);
@@ -567,6 +571,10 @@ public class ObstacleController : MonoBehaviour
 			if (GamePref.sInstance.mObstacleParent.Contains(base.gameObject))
 			{
 				GamePref.sInstance.mObstacleParent.Remove(base.gameObject);
+			}
+			if (GamePref.sInstance.mShowObstacleParent.Contains(base.gameObject))
+			{
+				GamePref.sInstance.mShowObstacleParent.Remove(base.gameObject);
 			}
 			if (mIsDivision && !mIsDivisioned && mDivisionIndex < 3)
 			{
