@@ -37,8 +37,8 @@ public class ObstacleParent : MonoBehaviour {
     private float mStartY;//随机生成障碍物和奖励坐标数值区域开始节点
 
     /// <summary>
-    /// This list is only ever added to, so across repeated rounds it also keeps older rewards and
-    /// obstacles.
+    /// This list is rebuilt at the start of each round's reward placement, so it only holds the
+    /// current round's rewards and obstacles.
     /// </summary>
     private List<GameObject> mSuccessCreatReWard = new List<GameObject>();//障碍物+奖励的集合
     [SerializeField]
@@ -137,6 +137,7 @@ public class ObstacleParent : MonoBehaviour {
         // Rewards are tested against every obstacle (and the snake) already placed, so
         // InitObstacles must run before this copy is taken; each reward added later also blocks
         // the next ones.
+        mSuccessCreatReWard.Clear();
         mSuccessCreatReWard.AddRange(mSuccessCreateObstacles);
         CreateSnakeReward(mSnakeReward);//生成吃奖励物品
         CreateRewardBomb(mRewardBomb);//炸弹
