@@ -711,9 +711,9 @@ public class CreateObstaclesGameObject : MonoBehaviour
                                 }
                                 if (aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mNotMoveAreaType == ObstacleAreaType.Rectangle)
                                 {
-                                    // The corners read here are the earlier piece's mMoveCurr set,
-                                    // although the branch is chosen by its mNotMoveAreaType.
-                                    if (IsRectangularRectanglarIntersection(mMoveLeftUpPosition[i], mMoveRightUpPosition[i], mMoveLeftDownPosition[i], mMoveRightDownPosition[i], aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mMoveCurrLeftUpPosition, aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mMoveCurrRightUpPosition, aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mMoveCurrLeftDownPosition, aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mMoveCurrRightDownPosition))
+                                    // The corners read here are the earlier piece's mNotMoveCurr
+                                    // set, matching the branch chosen by its mNotMoveAreaType.
+                                    if (IsRectangularRectanglarIntersection(mMoveLeftUpPosition[i], mMoveRightUpPosition[i], mMoveLeftDownPosition[i], mMoveRightDownPosition[i], aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mNotMoveCurrLeftUpPosition, aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mNotMoveCurrRightUpPosition, aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mNotMoveCurrLeftDownPosition, aSuccessCreateObstacles[j].GetComponent<CreateObstaclesGameObject>().mNotMoveCurrRightDownPosition))
                                     {
                                         mCreatePosition.Remove(mCanCreatePosition[i]);
                                         break;
@@ -789,6 +789,14 @@ public class CreateObstaclesGameObject : MonoBehaviour
     {
 
         mCanCreatePosition.Clear();
+        mMoveLeftUpPosition.Clear();
+        mMoveLeftDownPosition.Clear();
+        mMoveRightUpPosition.Clear();
+        mMoveRightDownPosition.Clear();
+        mNotMoveLeftUpPosition.Clear();
+        mNotMoveLeftDownPosition.Clear();
+        mNotMoveRightUpPosition.Clear();
+        mNotMoveRightDownPosition.Clear();
         // Screen position (0,100) is the left edge at the top. Its negated x is the half width and
         // its y is the half height, so the grid spans -aThisWidth..aThisWidth and
         // -aThisHight..aThisHight. In portrait 720x1280 this gives 360 and 640.
