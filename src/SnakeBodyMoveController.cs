@@ -140,7 +140,7 @@ public class SnakeBodyMoveController : MonoBehaviour
                 Vector3 dir1 = mSnakeHead.transform.position - mSnakeBody1.transform.position;
                 Vector3 dir2 = this.transform.position - mSnakeBody1.transform.position;
                 //dot=(cosA*|A|*|B|)/(|A|*|B|);
-                float dot = Vector3.Dot(dir1, dir2.normalized);
+                float dot = Vector3.Dot(dir1.normalized, dir2.normalized);
                 // Acos returns NaN outside [-1,1]; NaN < 105 is false, so that case falls to the
                 // normal follow branch.
                 float angle = Mathf.Acos(dot) * Mathf.Rad2Deg;//求得的夹角就是度数
