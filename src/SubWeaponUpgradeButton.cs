@@ -128,7 +128,7 @@ public class SubWeaponUpgradeButton : MonoBehaviour {
 			mSubWeaponUpgradeImage.GetComponent<Image>().SetNativeSize();
 			mSubWeaponDamageValueLevel.transform.localPosition = new Vector3(-67f, 1.65f, 0f);
 			mSubWeaponDamageValue.transform.localPosition = new Vector3(48.5f, -1.5f, 0f);
-			mSubWeaponSpeedLevel.transform.localPosition = new Vector3(-67.15f, 0f);
+			mSubWeaponSpeedLevel.transform.localPosition = new Vector3(-67.15f, 9.15f, 0f);
 			mSubWeaponSpeedValue.transform.localPosition = new Vector3(50.0f, 6.1f, 0f);
 		}
 
