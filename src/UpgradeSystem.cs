@@ -1822,7 +1822,7 @@ public class UpgradeSystem {
             // Whole millions, truncated by the int cast. For 1,250,000 this is 1.
             int mTempCoe = (int)(aValue / 1000000);
             // The remainder below the whole millions. For 1,250,000 this is 250,000.
-            float mTempCoe2 = aValue - (mTempCoe * 1000000);
+            float mTempCoe2 = aValue - (mTempCoe * 1000000f);
             // Only the hundred-thousands digit of the remainder is kept. For a remainder of
             // 250,000 this is 2, and the lower digits are dropped.
             int mTempCoe3 = (int)(mTempCoe2 / 100000);
