@@ -169,6 +169,9 @@ public class ObstacleController : MonoBehaviour
 						mSelfDetonate.tag = "ObstacleEffect";
 						GamePool.SpawnPlayAudio_障碍被消失的声音(this);
 						GameObject rocketEffect = GetComponent<RocketEffect>().GetRocketEffect();
+						base.transform.parent.parent.GetComponent<ObstacleMoveAIController>().enabled = false;
+						if (rocketEffect != null)
+						{
 						Material showMaterial = GetComponent<RocketEffect>().GetShowMaterial();
 						Transform[] componentsInChildren = rocketEffect.GetComponentsInChildren<Transform>();
 						int i = 0;
@@ -176,7 +179,6 @@ public class ObstacleController : MonoBehaviour
 						{
 							componentsInChildren[i].gameObject.layer = base.gameObject.layer;
 						}
-						base.transform.parent.parent.GetComponent<ObstacleMoveAIController>().enabled = false;
 						GameObject gameObject = UnityEngine.Object.Instantiate(rocketEffect);
 						gameObject.transform.parent = base.transform.parent.parent.parent.transform;
 						gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -189,6 +191,7 @@ public class ObstacleController : MonoBehaviour
 							{
 								componentsInChildren2[j].material = showMaterial;
 							}
+						}
 						}
 						// The level-progress step only runs while the blast object still carries
 						// the "ObstacleEffect" tag.

@@ -177,6 +177,8 @@ public class RocketController : MonoBehaviour
 				// sits on the parent, and the object hidden is the grandparent.
 				Material mat = collider.gameObject.transform.parent.GetComponent<RocketEffect>().GetShowMaterial();
 
+				if (effect != null)
+				{
 				//获取碰撞效果的所有子物体 Get all children of the collision effect
 				Transform[] childeTrans = effect.GetComponentsInChildren<Transform>();
 				//循环碰撞效果层级
@@ -186,6 +188,7 @@ public class RocketController : MonoBehaviour
 					//设置碰撞效果的层级
 					//Set the collision effect Hierarchy
 					childeTrans[i].gameObject.layer = collider.gameObject.layer;
+				}
 				}
 
 				//障碍物计数+1 Obstacle count +1
@@ -210,6 +213,8 @@ public class RocketController : MonoBehaviour
 				// checks make happens before the effect is spawned.
 				GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
 
+				if (effect != null)
+				{
 				//生成爆炸效果 Generates explosion
 				GameObject obj = GameObject.Instantiate(effect) as GameObject;
 				//修改爆炸效果的父物体 Modify explode parent effect
@@ -236,6 +241,7 @@ public class RocketController : MonoBehaviour
 						rens[i].material = mat;
 					}	
 				}
+				}
 			} 
 			else
 			{
@@ -246,6 +252,8 @@ public class RocketController : MonoBehaviour
 				// hidden.
 				Material mat = collider.gameObject.GetComponent<RocketEffect>().GetShowMaterial();
 
+				if (effect != null)
+				{
 				//获取碰撞效果的所有子物体 Get all children of the collision effect
 				Transform[] childeTrans = effect.GetComponentsInChildren<Transform>();
 				//循环碰撞效果层级
@@ -255,6 +263,7 @@ public class RocketController : MonoBehaviour
 					//设置碰撞效果的层级
 					//Set the collision effect Hierarchy
 					childeTrans[i].gameObject.layer = collider.gameObject.layer;
+				}
 				}
 
 				//障碍物计数+1 Obstacle count +1
@@ -275,6 +284,8 @@ public class RocketController : MonoBehaviour
 				GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().ChangeLevel();
 				GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
 
+				if (effect != null)
+				{
 				//生成爆炸效果 Generates explosion
 				GameObject obj = GameObject.Instantiate(effect) as GameObject;
 				//修改爆炸效果的父物体 Modify explode parent effect
@@ -301,6 +312,7 @@ public class RocketController : MonoBehaviour
 						rens[i].material = mat;
 					}	
 				}
+				}
 			}
 		}
 	}
@@ -325,6 +337,8 @@ public class RocketController : MonoBehaviour
 			// must have a RocketEffect.
 			Material mat = collider.gameObject.GetComponent<RocketEffect>().GetShowMaterial();
 
+			if (effect != null)
+			{
 			//获取碰撞效果的所有子物体 Get all children of the collision effect
 			Transform[] childeTrans = effect.GetComponentsInChildren<Transform>();
 			//循环碰撞效果层级
@@ -334,6 +348,7 @@ public class RocketController : MonoBehaviour
 				//设置碰撞效果的层级
 				//Set the collision effect Hierarchy
 				childeTrans[i].gameObject.layer = collider.gameObject.layer;
+			}
 			}
 
 			//障碍物计数+1 Obstacle count +1
@@ -369,6 +384,8 @@ public class RocketController : MonoBehaviour
 			// hierarchy path.
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
 
+			if (effect != null)
+			{
 			//生成爆炸效果 Generates explosion
 			GameObject obj = GameObject.Instantiate(effect) as GameObject;
 			//修改爆炸效果的父物体 Modify explode parent effect
@@ -394,6 +411,7 @@ public class RocketController : MonoBehaviour
 					//Modify color
 					rens[i].material = mat;
 				}	
+			}
 			}
 		}
 	}
