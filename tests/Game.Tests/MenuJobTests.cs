@@ -18,7 +18,7 @@ public class MenuJobTests : GameTest
         return Place<ButtonController>("/MainSceneCanvas/ButtonController");
     }
 
-    // Job 1: the menu's first start runs the game's init, shows the first story scene and makes
+    // The menu's first start runs the game's init, shows the first story scene and makes
     // the one AutoController, which a return to the menu does not make again.
     [Fact]
     public void LaunchFollowsTheDeviceLanguagePushesTheFirstPlotAndMakesAuto1Once()
@@ -40,7 +40,7 @@ public class MenuJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 2: the start button takes 5 stamina and loads the level a second later; below 5 it
+    // The start button takes 5 stamina and loads the level a second later; below 5 it
     // opens the refill screen and takes nothing.
     [Fact]
     public void StartButtonTakesFiveStaminaAndLoadsGameSceneOrOpensTheRefillBelowFive()
@@ -68,7 +68,7 @@ public class MenuJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 11: one 15 second step of daily income builds up, and collecting it adds it to the
+    // One 15 second step of daily income builds up, and collecting it adds it to the
     // coins.
     [Fact]
     public void DailyIncomeBuildsUpWithTimeAndCollectingAddsItToTheCoins()
@@ -99,7 +99,7 @@ public class MenuJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 13: 14 min 55 s closed pays two points of stamina at once, the third comes 5 s later,
+    // 14 min 55 s closed pays two points of stamina at once, the third comes 5 s later,
     // and at 80 the refill stops.
     [Fact]
     public void AutoControllerAddsOneStaminaPerFiveMinutesCountingClosedTimeUpToEighty()
@@ -119,7 +119,7 @@ public class MenuJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 14: the refill screen's ad button gives 20 stamina only for a watched ad.
+    // The refill screen's ad button gives 20 stamina only for a watched ad.
     [Fact]
     public void RefillAdGivesStaminaOnlyWhenTheAdWasWatched()
     {

@@ -125,7 +125,7 @@ public class PlayJobTests : GameTest
         EnginePlayer.Frame();
     }
 
-    // Job 3: GameAI and GameController start the level of MaxOpenedLevel.
+    // GameAI and GameController start the level of MaxOpenedLevel.
     [Fact]
     public void LevelStartMakesTheLevelsCandiesPropsAndObstaclesWithHpFromTheWeaponDamage()
     {
@@ -161,7 +161,7 @@ public class PlayJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 4: a swipe through DDTouchSingle turns the snake; lifting the finger slows it.
+    // A swipe through DDTouchSingle turns the snake; lifting the finger slows it.
     [Fact]
     public void SwipeTurnsTheSnakeTowardTheSwipeAndLiftingSlowsIt()
     {
@@ -183,7 +183,7 @@ public class PlayJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 5: bullets lower an obstacle's HP by the weapon damage; the kill pays and counts.
+    // Bullets lower an obstacle's HP by the weapon damage; the kill pays and counts.
     [Fact]
     public void BulletHitsLowerObstacleHpAndTheKillAddsItsCoinsAndCounts()
     {
@@ -214,7 +214,7 @@ public class PlayJobTests : GameTest
         Assert.Empty(EnginePlayer.Exceptions);
     }
 
-    // Job 6: a candy grows the snake by a segment; an obstacle ends the run and offers resurrection.
+    // A candy grows the snake by a segment; an obstacle ends the run and offers resurrection.
     [Fact]
     public void EatingACandyGrowsTheSnakeAndHittingAnObstacleEndsTheRunWithTheResurrectionOffer()
     {

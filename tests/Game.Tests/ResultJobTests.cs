@@ -11,7 +11,7 @@ using Xunit;
 /// </summary>
 public class ResultJobTests : GameTest
 {
-    // Job 7: level 21 grants the second sub weapon on the menu, its button selects it, and in a
+    // Level 21 grants the second sub weapon on the menu, its button selects it, and in a
     // level the selected weapon fires its flame bullet.
     [Fact]
     public void SubWeaponWonAtItsLevelIsSelectedAndFiresInPlay()
@@ -42,7 +42,7 @@ public class ResultJobTests : GameTest
         Assert.Equal(BulletType.Flame, Get<BulletType>(lShot.GetChild(0).GetComponent<BulletController>(), "mBulletType"));
     }
 
-    // Job 8: the success check that the last obstacle's death reaches (ObstacleController.SufferAttack
+    // The success check that the last obstacle's death reaches (ObstacleController.SufferAttack
     // counts the death, then calls ChangeLevel and CheckIsSuccseeed) opens SuccessScene; its normal
     // button banks the run's coins, opens the next level and loads main.
     [Fact]
@@ -72,7 +72,7 @@ public class ResultJobTests : GameTest
         Assert.Equal(new[] { "main" }, LoadedScenes());
     }
 
-    // Job 9: a third death (delivered as the head's trigger on an obstacle) opens FailedScene; its
+    // A third death (delivered as the head's trigger on an obstacle) opens FailedScene; its
     // normal button banks the run's coins and loads main.
     [Fact]
     public void ThirdDeathOpensFailedSceneWhoseNormalButtonBanksCoins()
@@ -97,7 +97,7 @@ public class ResultJobTests : GameTest
         Assert.Equal(new[] { "main" }, LoadedScenes());
     }
 
-    // Job 9: a first death opens ResurrectionScene; left alone, its countdown ends in FailedScene.
+    // A first death opens ResurrectionScene; left alone, its countdown ends in FailedScene.
     [Fact]
     public void ResurrectionCountdownEndsInFailedScene()
     {
@@ -115,7 +115,7 @@ public class ResultJobTests : GameTest
         Assert.Equal(new[] { "GameScene", "FailedScene" }, LoadedScenes());
     }
 
-    // Job 15: with the ad watched, the spin pays the run's coins times the slot the pointer stops
+    // With the ad watched, the spin pays the run's coins times the slot the pointer stops
     // on (3x to 10x), clears the run's coins and the luck, then loads main. A spin whose ad is not
     // watched leaves the game state as it was when the spin opened.
     [Fact]
