@@ -162,7 +162,7 @@ public class BulletController: MonoBehaviour
 
 			} else if (mBulletType == BulletType.ChargedBolt) {
 
-				GameObject go = Instantiate (mSubWeaponChargedBoltBullet) as GameObject;
+				GameObject go = Instantiate (mSubWeaponChargedBoltBullet);
 				// The bolt is parented beside the bullet's parent, not under it, so it outlives
 				// the bullet's destruction.
 				go.transform.parent = transform.parent.parent.transform;
@@ -376,7 +376,7 @@ public class BulletController: MonoBehaviour
 
 			} else if (mBulletType == BulletType.ChargedBolt) {
 
-				GameObject go = Instantiate (mSubWeaponChargedBoltBullet) as GameObject;
+				GameObject go = Instantiate (mSubWeaponChargedBoltBullet);
 				go.transform.parent = transform.parent.parent.transform;
 				go.transform.localScale = new Vector3 (1, 1, 1);
 				go.transform.position = transform.position;

@@ -54,7 +54,7 @@ public class CandyController : MonoBehaviour {
 		// silent.
 		if (mIsDestroy) {
 			if (mCandyParent != null) {
-				GameObject mCandyEffectS = (GameObject)Instantiate (mCandyEffect);
+				GameObject mCandyEffectS = Instantiate (mCandyEffect);
 
 				mCandyEffectS.transform.parent = mCandyParent.transform;
 				mCandyEffectS.transform.localScale = new Vector3 (1f, 1f, 1f);

@@ -87,12 +87,12 @@ public class FunnelBulletParentController : MonoBehaviour {
 	//设置调头的方法
 	void SetMoveDir() {
 		//创建一个目标方向的球方便判断调头方向
-		GameObject newDir = (GameObject)Instantiate (mDirs [0]);
+		GameObject newDir = Instantiate (mDirs [0]);
 		newDir.transform.parent = transform;
 		newDir.transform.position = transform.position;
 		newDir.transform.localScale = new Vector3(1, 1, 1);
 		newDir.name = "Dir";
-		GameObject newDirFX = (GameObject)Instantiate (mDirs [1]);
+		GameObject newDirFX = Instantiate (mDirs [1]);
 		newDirFX.transform.parent = newDir.transform;
 		newDirFX.transform.position = transform.position;
 		newDirFX.transform.localScale = new Vector3(1, 1, 1);
@@ -110,7 +110,7 @@ public class FunnelBulletParentController : MonoBehaviour {
 		mTempObstacleDir.transform.position = mPointCenter.transform.position + (backThroughObstacleDir.transform.position - frontThroughObstacleDir.transform.position) / Vector3.Distance (backThroughObstacleDir.transform.position, frontThroughObstacleDir.transform.position) * 2.7f;
 
 		//创建一个试探点判断调头方向
-		GameObject newForerunner = (GameObject)Instantiate (mForerunner);
+		GameObject newForerunner = Instantiate (mForerunner);
 		newForerunner.transform.parent = transform.parent.transform;
 		newForerunner.transform.position = transform.position;
 		newForerunner.transform.localScale = new Vector3(10, 10, 10);

@@ -321,7 +321,7 @@ public class GameAI : MonoBehaviour
 		int lRandom = 2;
 
 		// Always spawns the third prefab, named "GameType3".
-		GameObject lGameTypePrefab = GameObject.Instantiate (mGameTypePrefab [lRandom]) as GameObject;
+		GameObject lGameTypePrefab = GameObject.Instantiate (mGameTypePrefab [lRandom]);
 		lGameTypePrefab.transform.parent = GameObject.Find ("GameSceneCanvas/GameSceneParent").transform;
 		lGameTypePrefab.transform.localPosition = new Vector3 (0, 0, 0);
 		lGameTypePrefab.transform.localScale = new Vector3 (1, 1, 1);

@@ -127,7 +127,7 @@ public class NewObstacleController : MonoBehaviour {
 								showTransforms[i].gameObject.layer = gameObject.layer;
 							}
 							transform.parent.GetComponent<NewObstacleParent>().enabled = false;
-							GameObject showEffect = (GameObject)Instantiate(rocketEffect);
+							GameObject showEffect = Instantiate(rocketEffect);
 							showEffect.transform.parent = transform.parent.parent.transform;
 							showEffect.transform.localScale = new Vector3(1, 1, 1);
 							showEffect.transform.position = GetComponent<RocketEffect>().GetPosition().position;
@@ -275,7 +275,7 @@ public class NewObstacleController : MonoBehaviour {
 				GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
 				// The effect is parented to the grandparent so it outlives the destroyed obstacle
 				// parent.
-				GameObject showEffect = (GameObject)Instantiate(rocketEffect);
+				GameObject showEffect = Instantiate(rocketEffect);
 				showEffect.transform.parent = transform.parent.parent.transform;
 				showEffect.transform.localScale = new Vector3(1, 1, 1);
 				showEffect.transform.position = GetComponent<RocketEffect>().GetPosition().position;

@@ -362,13 +362,13 @@ public class NewObstacleParent : MonoBehaviour
 
         // mDirs[0] and mDirs[1] are helper prefabs. The second must carry NewObstacleDir with at
         // least four reference objects (indices 0, 1 and 3 are read).
-        GameObject mMidDir = GameObject.Instantiate(mDirs[0]) as GameObject;
+        GameObject mMidDir = GameObject.Instantiate(mDirs[0]);
         mMidDir.transform.parent = this.transform;
         mMidDir.transform.position = this.transform.position;
         mMidDir.transform.localScale = new Vector3(1, 1, 1);
         mMidDir.name = "Dir";
 
-        GameObject mObstacle = GameObject.Instantiate(mDirs[1]) as GameObject;
+        GameObject mObstacle = GameObject.Instantiate(mDirs[1]);
         mObstacle.transform.parent = mMidDir.transform;
         mObstacle.transform.position = this.transform.position;
         mObstacle.transform.localScale = new Vector3(1, 1, 1);
@@ -403,7 +403,7 @@ public class NewObstacleParent : MonoBehaviour
 
         // A throw-away probe at the obstacle's position, turned 10 degrees about the candidate
         // axis, shows whether that turn direction moves toward the target.
-        GameObject mTempSmall = GameObject.Instantiate(mForerunner) as GameObject;
+        GameObject mTempSmall = GameObject.Instantiate(mForerunner);
         mTempSmall.transform.parent = this.transform.parent.transform;
         mTempSmall.transform.position = this.transform.position;
         mTempSmall.transform.localScale = new Vector3(10, 10, 10);
@@ -494,13 +494,13 @@ public class NewObstacleParent : MonoBehaviour
     /// </summary>
     public void SetFollowDir()
     {
-        GameObject mRelativePosition = GameObject.Instantiate(mDirs[0]) as GameObject;
+        GameObject mRelativePosition = GameObject.Instantiate(mDirs[0]);
         mRelativePosition.transform.parent = this.transform;
         mRelativePosition.transform.position = this.transform.position;
         mRelativePosition.transform.localScale = new Vector3(1, 1, 1);
         mRelativePosition.name = "Dir";
 
-        GameObject mRelativeDirPosition = GameObject.Instantiate(mDirs[1]) as GameObject;
+        GameObject mRelativeDirPosition = GameObject.Instantiate(mDirs[1]);
         mRelativeDirPosition.transform.parent = mRelativePosition.transform;
         mRelativeDirPosition.transform.position = this.transform.position;
         mRelativeDirPosition.transform.localScale = new Vector3(1, 1, 1);
@@ -519,7 +519,7 @@ public class NewObstacleParent : MonoBehaviour
 
         mTempObstacleDir.transform.position = mPointCenterGameObject.transform.position + (mRelativeMiddle1.transform.position - mRelativeMiddle2.transform.position) / Vector3.Distance(mRelativeMiddle1.transform.position, mRelativeMiddle2.transform.position) * 2.7f;
 
-        GameObject mTempSmall = GameObject.Instantiate(mForerunner) as GameObject;
+        GameObject mTempSmall = GameObject.Instantiate(mForerunner);
         mTempSmall.transform.parent = this.transform.parent.transform;
         mTempSmall.transform.position = this.transform.position;
         mTempSmall.transform.localScale = new Vector3(10, 10, 10);
@@ -596,13 +596,13 @@ public class NewObstacleParent : MonoBehaviour
     public void SetChargedBolt(GameObject aChargedBolt)
     {
         mTargetPos = aChargedBolt;
-        GameObject mRelativePosition = GameObject.Instantiate(mDirs[0]) as GameObject;
+        GameObject mRelativePosition = GameObject.Instantiate(mDirs[0]);
         mRelativePosition.transform.parent = this.transform;
         mRelativePosition.transform.position = this.transform.position;
         mRelativePosition.transform.localScale = new Vector3(1, 1, 1);
         mRelativePosition.name = "Dir";
 
-        GameObject mRelativeDirPosition = GameObject.Instantiate(mDirs[1]) as GameObject;
+        GameObject mRelativeDirPosition = GameObject.Instantiate(mDirs[1]);
         mRelativeDirPosition.transform.parent = mRelativePosition.transform;
         mRelativeDirPosition.transform.position = this.transform.position;
         mRelativeDirPosition.transform.localScale = new Vector3(1, 1, 1);
@@ -621,7 +621,7 @@ public class NewObstacleParent : MonoBehaviour
 
         mTempObstacleDir.transform.position = mPointCenterGameObject.transform.position + (mRelativeMiddle1.transform.position - mRelativeMiddle2.transform.position) / Vector3.Distance(mRelativeMiddle1.transform.position, mRelativeMiddle2.transform.position) * 2.7f;
 
-        GameObject mTempSmall = GameObject.Instantiate(mForerunner) as GameObject;
+        GameObject mTempSmall = GameObject.Instantiate(mForerunner);
         mTempSmall.transform.parent = this.transform.parent.transform;
         mTempSmall.transform.position = this.transform.position;
         mTempSmall.transform.localScale = new Vector3(10, 10, 10);

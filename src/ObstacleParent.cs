@@ -102,7 +102,7 @@ public class ObstacleParent : MonoBehaviour {
             // Prefabs are picked with repetition, so the same obstacle type can appear several
             // times.
             int aObstaclesNum = Random.Range(0, mObstaclesPrefab.Length);
-            GameObject mObstacles = Instantiate(mObstaclesPrefab[aObstaclesNum]) as GameObject;
+            GameObject mObstacles = Instantiate(mObstaclesPrefab[aObstaclesNum]);
             mObstacles.transform.parent = this.transform;
             // Starts at the parent's origin with zero scale; the placement call is what decides
             // the final spot and size.
@@ -153,7 +153,7 @@ public class ObstacleParent : MonoBehaviour {
         // may then appear.
         for (int j = 0; j < 100; j++)
         {
-            GameObject mReWard = Instantiate(mRewardPrefab) as GameObject;
+            GameObject mReWard = Instantiate(mRewardPrefab);
             mReWard.transform.parent = mParent;
             mReWard.transform.localPosition = new Vector3(0, 0, 0);
             mReWard.transform.localScale = new Vector3(0, 0, 0);
@@ -196,7 +196,7 @@ public class ObstacleParent : MonoBehaviour {
         int i = 0;
         for (int j = 0; j < 100; j++)
         {
-            GameObject mReWard = Instantiate(mRewardBomb) as GameObject;
+            GameObject mReWard = Instantiate(mRewardBomb);
             mReWard.transform.parent = mParent;
             mReWard.transform.localPosition = new Vector3(0, 0, 0);
             mReWard.transform.localScale = new Vector3(0, 0, 0);
@@ -224,7 +224,7 @@ public class ObstacleParent : MonoBehaviour {
         int i = 0;
         for (int j = 0; j < 100; j++)
         {
-            GameObject mReWard = Instantiate(mRewardRocket) as GameObject;
+            GameObject mReWard = Instantiate(mRewardRocket);
             mReWard.transform.parent = mParent;
             mReWard.transform.localPosition = new Vector3(0, 0, 0);
             mReWard.transform.localScale = new Vector3(0, 0, 0);
@@ -250,7 +250,7 @@ public class ObstacleParent : MonoBehaviour {
         int i = 0;
         for (int j = 0; j < 100; j++)
         {
-            GameObject mReWard = Instantiate(mRewardMagnet) as GameObject;
+            GameObject mReWard = Instantiate(mRewardMagnet);
             mReWard.transform.parent = mParent;
             mReWard.transform.localPosition = new Vector3(0, 0, 0);
             mReWard.transform.localScale = new Vector3(0, 0, 0);
@@ -276,7 +276,7 @@ public class ObstacleParent : MonoBehaviour {
         int i = 0;
         for (int j = 0; j < 100; j++)
         {
-            GameObject mReWard = Instantiate(mRewardStaticProp) as GameObject;
+            GameObject mReWard = Instantiate(mRewardStaticProp);
             mReWard.transform.parent = mParent;
             mReWard.transform.localPosition = new Vector3(0, 0, 0);
             mReWard.transform.localScale = new Vector3(0, 0, 0);
@@ -302,7 +302,7 @@ public class ObstacleParent : MonoBehaviour {
         int i = 0;
         for (int j = 0; j < 100; j++)
         {
-            GameObject mReWard = Instantiate(mRewardPressProp) as GameObject;
+            GameObject mReWard = Instantiate(mRewardPressProp);
             mReWard.transform.parent = mParent;
             mReWard.transform.localPosition = new Vector3(0, 0, 0);
             mReWard.transform.localScale = new Vector3(0, 0, 0);
@@ -335,7 +335,7 @@ public class ObstacleParent : MonoBehaviour {
 
         // mSpecialObstaclesType must be a valid index into mObstaclesTypePrefab, otherwise this
         // throws.
-        GameObject mObstacles = Instantiate(mObstaclesTypePrefab[GamePref.sInstance.mSpecialObstaclesType]) as GameObject;
+        GameObject mObstacles = Instantiate(mObstaclesTypePrefab[GamePref.sInstance.mSpecialObstaclesType]);
         mObstacles.transform.parent = this.transform;
         mObstacles.transform.localPosition = new Vector3(0, 0, 0);
         mObstacles.transform.localScale = new Vector3(1, 1, 1);

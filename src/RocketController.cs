@@ -216,7 +216,7 @@ public class RocketController : MonoBehaviour
 				if (effect != null)
 				{
 				//生成爆炸效果 Generates explosion
-				GameObject obj = GameObject.Instantiate(effect) as GameObject;
+				GameObject obj = GameObject.Instantiate(effect);
 				//修改爆炸效果的父物体 Modify explode parent effect
 				obj.transform.parent = collider.gameObject.transform.parent.transform;
 				//修改当前爆炸效果的比例为正常
@@ -232,7 +232,7 @@ public class RocketController : MonoBehaviour
 				{
 					//获取当前的效果的所有
 					//Get the current effect of all
-					Renderer[] rens = (Renderer[])obj.GetComponentsInChildren<Renderer>();
+					Renderer[] rens = obj.GetComponentsInChildren<Renderer>();
 					//循环修改材质颜色 Cycle to modify material color
 					for (int i = 0; i < rens.Length; i++)
 					{
@@ -287,7 +287,7 @@ public class RocketController : MonoBehaviour
 				if (effect != null)
 				{
 				//生成爆炸效果 Generates explosion
-				GameObject obj = GameObject.Instantiate(effect) as GameObject;
+				GameObject obj = GameObject.Instantiate(effect);
 				//修改爆炸效果的父物体 Modify explode parent effect
 				obj.transform.parent = collider.gameObject.transform.parent.transform;
 				//修改当前爆炸效果的比例为正常
@@ -303,7 +303,7 @@ public class RocketController : MonoBehaviour
 				{
 					//获取当前的效果的所有
 					//Get the current effect of all
-					Renderer[] rens = (Renderer[])obj.GetComponentsInChildren<Renderer>();
+					Renderer[] rens = obj.GetComponentsInChildren<Renderer>();
 					//循环修改材质颜色 Cycle to modify material color
 					for (int i = 0; i < rens.Length; i++)
 					{
@@ -387,7 +387,7 @@ public class RocketController : MonoBehaviour
 			if (effect != null)
 			{
 			//生成爆炸效果 Generates explosion
-			GameObject obj = GameObject.Instantiate(effect) as GameObject;
+			GameObject obj = GameObject.Instantiate(effect);
 			//修改爆炸效果的父物体 Modify explode parent effect
 			obj.transform.parent = collider.gameObject.transform.parent.transform;
 			//修改当前爆炸效果的比例为正常
@@ -403,7 +403,7 @@ public class RocketController : MonoBehaviour
 			{
 				//获取当前的效果的所有
 				//Get the current effect of all
-				Renderer[] rens = (Renderer[])obj.GetComponentsInChildren<Renderer>();
+				Renderer[] rens = obj.GetComponentsInChildren<Renderer>();
 				//循环修改材质颜色 Cycle to modify material color
 				for (int i = 0; i < rens.Length; i++)
 				{

@@ -103,7 +103,7 @@ public class RocketEffect : MonoBehaviour
 			mObstacles.GetComponent<Renderer>().material = mMaterials[ran];
 			//获取当前材质
 			//Gets the current material
-			mUseMaterial = (Material)mMaterials[ran];
+			mUseMaterial = mMaterials[ran];
 		}
 	}
 
@@ -139,7 +139,7 @@ public class RocketEffect : MonoBehaviour
         if (mSuccseeEffect != null && mPosition != null) 
 		{
 			//生成爆炸效果2 Generates explosion 2
-			GameObject obj = GameObject.Instantiate(mSuccseeEffect[UnityEngine.Random.Range(0, mSuccseeEffect.Length)]) as GameObject;
+			GameObject obj = GameObject.Instantiate(mSuccseeEffect[UnityEngine.Random.Range(0, mSuccseeEffect.Length)]);
 			//修改爆炸效果2的父物体 Explosion effects to modify 2 parent object
 			obj.transform.parent = transform.parent.transform;
 			//修改新爆炸效果的位置

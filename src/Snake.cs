@@ -411,8 +411,8 @@ public class Snake : MonoBehaviour
                         AddSnakeBody();
                         mSnakeSize.transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f).OnComplete(() =>
                         {
-                            mSnakeSize.transform.DOScale(new Vector3(1f, 1f, 1f), 0.1f).SetId((int)200);
-                        }).SetId((int)200);
+                            mSnakeSize.transform.DOScale(new Vector3(1f, 1f, 1f), 0.1f).SetId(200);
+                        }).SetId(200);
 
                         // The length is captured now, so segments added later in the pulse are not
                         // animated.
@@ -429,8 +429,8 @@ public class Snake : MonoBehaviour
                             {
                                 if (mSnakeBody[myi].GetComponent<SnakeBodyMoveController>().mIsShowSnake == true)
                                 {
-                                    mSnakeBody[myi].transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f).SetId((int)200);
-                                    (mSnakeBody[myi].GetComponent<SnakeBodyMoveController>() as SnakeBodyMoveController).BackAnimation();
+                                    mSnakeBody[myi].transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f).SetId(200);
+                                    mSnakeBody[myi].GetComponent<SnakeBodyMoveController>().BackAnimation();
                                 }
 
                                 if (myi == tempSnakeCount - 1)
@@ -495,8 +495,8 @@ public class Snake : MonoBehaviour
                                            AddSnakeBody();
                                            mSnakeSize.transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f).OnComplete(() =>
                                            {
-                                               mSnakeSize.transform.DOScale(new Vector3(1f, 1f, 1f), 0.1f).SetId((int)200);
-                                           }).SetId((int)200);
+                                               mSnakeSize.transform.DOScale(new Vector3(1f, 1f, 1f), 0.1f).SetId(200);
+                                           }).SetId(200);
 
                                            int tempSnakeCount = GamePref.sInstance.mSnakeBodyCount;
                                            for (int i = 0; i < tempSnakeCount; i++)
@@ -508,8 +508,8 @@ public class Snake : MonoBehaviour
                                                {
                                                    if (mSnakeBody[myi].GetComponent<SnakeBodyMoveController>().mIsShowSnake == true)
                                                    {
-                                                       mSnakeBody[myi].transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f).SetId((int)200);
-                                                       (mSnakeBody[myi].GetComponent<SnakeBodyMoveController>() as SnakeBodyMoveController).BackAnimation();
+                                                       mSnakeBody[myi].transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f).SetId(200);
+                                                       mSnakeBody[myi].GetComponent<SnakeBodyMoveController>().BackAnimation();
                                                    }
 
                                                    if (myi == tempSnakeCount - 1)
@@ -595,7 +595,7 @@ public class Snake : MonoBehaviour
                         this.DelayCall((i + 1) * 0.1f, myi =>
                         {
                             mSnakeBody[myi].transform.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.1f);
-                            (mSnakeBody[myi].GetComponent<SnakeBodyMoveController>() as SnakeBodyMoveController).BackAnimation();
+                            mSnakeBody[myi].GetComponent<SnakeBodyMoveController>().BackAnimation();
                             if (myi == GamePref.sInstance.mSnakeBodyCount - 1)
                             {
                                 this.DelayCall(1f * 0.1f, () =>
@@ -621,7 +621,7 @@ public class Snake : MonoBehaviour
                 // effect is kept, and only the timer and icon are restarted.
                 if (DestroyProping("Magnet") == false)
                 {
-                    magnetEffect = Instantiate(mMagnetEffect) as GameObject;
+                    magnetEffect = Instantiate(mMagnetEffect);
                     magnetEffect.transform.parent = this.transform;
                     magnetEffect.transform.localPosition = new Vector3(0, 0, 0);
                     magnetEffect.transform.localScale = new Vector3(1, 1, 1);
@@ -692,7 +692,7 @@ public class Snake : MonoBehaviour
                 GamePref.sInstance.mGameState = GamePref.GameState.Throughing;
                 GetComponent<SphereCollider>().enabled = false;
                 transform.localScale = new Vector3(0, 0, 0);
-                DOTween.Kill((int)200);
+                DOTween.Kill(200);
                 ChangeSnakeBodyTag();
                 ShowSnakeBodyTrigger();
 
@@ -984,7 +984,7 @@ public class Snake : MonoBehaviour
                 // Otherwise only the timer restarts.
                 if (DestroyProping("CallSupportProp") == false)
                 {
-                    GameObject support = Instantiate(mSupport) as GameObject;
+                    GameObject support = Instantiate(mSupport);
                     support.transform.parent = mPassThrounghdoorParent.transform;
                     support.transform.position = collider.gameObject.transform.position;
                     support.transform.rotation = collider.gameObject.transform.rotation;
@@ -1058,7 +1058,7 @@ public class Snake : MonoBehaviour
                 rocket.transform.rotation = this.mSnakeParent.transform.rotation;
                 rocketWall.transform.position = this.mSnakeParent.transform.position;
                 rocketWall.transform.rotation = this.mSnakeParent.transform.rotation;
-                (rocket.GetComponent<RocketController>() as RocketController).InitData(true, this.mRotateSpeed, mSnakeDir.transform.position, mPointCenter);
+                rocket.GetComponent<RocketController>().InitData(true, this.mRotateSpeed, mSnakeDir.transform.position, mPointCenter);
                 break;
             }
         }
@@ -1263,7 +1263,7 @@ public class Snake : MonoBehaviour
         {
             // mSkinIndex counts from 1 while the effect array counts from 0, so skin 1 uses
             // element 0.
-            GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]) as GameObject;
+            GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]);
             obj.transform.parent = mSnakeBody[i].transform.parent.transform;
             obj.transform.localScale = new Vector3(1, 1, 1);
             obj.transform.localPosition = mSnakeBody[i].transform.localPosition;
@@ -1309,7 +1309,7 @@ public class Snake : MonoBehaviour
             GamePref.sInstance.mSnakeBodyCount -= number;
             for (int i = startCount - 1; i >= GamePref.sInstance.mSnakeBodyCount; i--)
             {
-                GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]) as GameObject;
+                GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]);
                 obj.transform.parent = mSnakeBody[i].transform.parent.transform;
                 obj.transform.localScale = new Vector3(1, 1, 1);
                 obj.transform.localPosition = mSnakeBody[i].transform.localPosition;
@@ -1324,7 +1324,7 @@ public class Snake : MonoBehaviour
             GamePref.sInstance.mSnakeBodyCount = 2;
             for (int i = startCount - 1; i >= GamePref.sInstance.mSnakeBodyCount; i--)
             {
-                GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]) as GameObject;
+                GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]);
                 obj.transform.parent = mSnakeBody[i].transform.parent.transform;
                 obj.transform.localScale = new Vector3(1, 1, 1);
                 obj.transform.localPosition = mSnakeBody[i].transform.localPosition;
@@ -1480,7 +1480,7 @@ public class Snake : MonoBehaviour
 
     public void CreateSuccseeedEffect()
     {
-        GameObject success = Instantiate(mSuccseeedEffect) as GameObject;
+        GameObject success = Instantiate(mSuccseeedEffect);
         success.transform.parent = mController.gameObject.transform.parent.transform;
         success.transform.localScale = new Vector3(1, 1, 1);
         success.transform.localPosition = new Vector3(0, -1301, -4438);
@@ -1573,7 +1573,7 @@ public class Snake : MonoBehaviour
         // and the carrier spreads them.
         if (aBulletCount != 0)
         {
-            GameObject bullet = Instantiate(mBullet) as GameObject;
+            GameObject bullet = Instantiate(mBullet);
             bullet.transform.parent = mPassThrounghdoorParent.transform;
             bullet.transform.localScale = new Vector3(1, 1, 1);
             bullet.transform.position = mMuzzle.transform.position;
@@ -1582,7 +1582,7 @@ public class Snake : MonoBehaviour
             bullet.name = "Bullet";
             for (int i = 0; i < aBulletCount; i++)
             {
-                GameObject bulletController = Instantiate(mBulletController) as GameObject;
+                GameObject bulletController = Instantiate(mBulletController);
                 bulletController.transform.parent = bullet.transform;
                 bulletController.transform.localScale = new Vector3(7, 7, 7);
                 bulletController.transform.localEulerAngles = new Vector3(90, 0, 0);
@@ -1711,7 +1711,7 @@ public class Snake : MonoBehaviour
                 // The tail goes first, then each segment nearer the head follows 0.1 s later.
                 this.DelayCall((startCount - 1 - i) * 0.1f, myi =>
                 {
-                    GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]) as GameObject;
+                    GameObject obj = Instantiate(mSnakeBodyEffect[GamePref.sInstance.mSkinIndex - 1]);
                     obj.transform.parent = mSnakeBody[myi].transform.parent.transform;
                     obj.transform.localScale = new Vector3(1, 1, 1);
                     obj.transform.localPosition = mSnakeBody[myi].transform.localPosition;

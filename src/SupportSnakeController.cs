@@ -88,7 +88,7 @@ public class SupportSnakeController : MonoBehaviour
     {
         if (aBulletCount != 0)
         {
-            GameObject bullet = (GameObject)Instantiate(mBullet);
+            GameObject bullet = Instantiate(mBullet);
             // Bullets go under the grandparent, so they do not follow the helper's orbit after
             // they are fired.
             bullet.transform.parent = this.transform.parent.parent.transform;
@@ -102,7 +102,7 @@ public class SupportSnakeController : MonoBehaviour
 
             for (int i = 0; i < aBulletCount; i++)
             {
-                GameObject bulletController = (GameObject)Instantiate(mBulletController);
+                GameObject bulletController = Instantiate(mBulletController);
                 bulletController.transform.parent = bullet.transform;
                 bulletController.transform.localScale = new Vector3(7, 7, 7);
                 bulletController.transform.localEulerAngles = new Vector3(90, 0, 0);
