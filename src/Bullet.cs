@@ -125,7 +125,7 @@ public class Bullet : MonoBehaviour
     {
         // This converts radians to degrees, and the next lines convert back. The point lands on a
         // circle of radius `radius` at the angle whose tangent is aLength/radius.
-        float degree = Mathf.Atan2(aLength, radius) * 57.29578F;
+        float degree = Mathf.Atan2(aLength, radius) * Mathf.Rad2Deg;
         float tY = radius * Mathf.Cos(degree * 3.1415926f / 180.0f);
         float tX = radius * Mathf.Sin(degree * 3.1415926f / 180.0f);
 

@@ -134,7 +134,7 @@ public class SnakeBodyController : MonoBehaviour
 		Vector3 vector = mFollowGameObject.transform.localPosition - base.transform.localPosition;
 		// Atan2(x, y) measures the angle from the up axis, and negating it turns local up toward
 		// the target, matching Translate(Vector3.up).
-		float z = Mathf.Atan2(vector.x, vector.y) * 57.29578f;
+		float z = Mathf.Atan2(vector.x, vector.y) * Mathf.Rad2Deg;
 		base.transform.rotation = Quaternion.Euler(0f, 0f, 0f - z);
 	}
 }

@@ -109,10 +109,10 @@ public class ThroughSceneAI : MonoBehaviour
         GamePref.sInstance.mIsHaveStatic = false;
         mIsMoveForThroghScene = false;
         float tempX = GetPositionAtFullScreen(0, 100).y;
-        // Mathf.Atan returns radians and 57.29578 is degrees per radian. The result is the
+        // Mathf.Atan returns radians and Mathf.Rad2Deg is degrees per radian. The result is the
         // half-angle that frames the top screen edge at a depth of 1110 units. For a 720x1280
         // portrait screen, tempX is 640 and atan(640/1110) is about 29.97 degrees.
-        float tempJiaodu = Mathf.Atan(tempX / 1110f) * 57.29578f;
+        float tempJiaodu = Mathf.Atan(tempX / 1110f) * Mathf.Rad2Deg;
         float shuangbili = Screen.height / (Screen.width * 1.0f);
         // The angle is rounded and one degree is added so the edge is never clipped. In the
         // 720x1280 example this gives 30 + 1 = 31.
