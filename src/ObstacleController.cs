@@ -173,23 +173,23 @@ public class ObstacleController : MonoBehaviour
 						if (rocketEffect != null)
 						{
 						Material showMaterial = GetComponent<RocketEffect>().GetShowMaterial();
-						Transform[] componentsInChildren = rocketEffect.GetComponentsInChildren<Transform>();
+						Transform[] showTransforms = rocketEffect.GetComponentsInChildren<Transform>();
 						int i = 0;
-						for (int num = componentsInChildren.Length; i < num; i++)
+						for (int transformCount = showTransforms.Length; i < transformCount; i++)
 						{
-							componentsInChildren[i].gameObject.layer = base.gameObject.layer;
+							showTransforms[i].gameObject.layer = base.gameObject.layer;
 						}
-						GameObject gameObject = UnityEngine.Object.Instantiate(rocketEffect);
-						gameObject.transform.parent = base.transform.parent.parent.parent.transform;
-						gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-						gameObject.transform.position = GetComponent<RocketEffect>().GetPosition().position;
+						GameObject showEffect = UnityEngine.Object.Instantiate(rocketEffect);
+						showEffect.transform.parent = base.transform.parent.parent.parent.transform;
+						showEffect.transform.localScale = new Vector3(1f, 1f, 1f);
+						showEffect.transform.position = GetComponent<RocketEffect>().GetPosition().position;
 						if (showMaterial != null)
 						{
-							Renderer[] componentsInChildren2 = gameObject.GetComponentsInChildren<Renderer>();
+							Renderer[] showRenderers = showEffect.GetComponentsInChildren<Renderer>();
 							int j = 0;
-							for (int num2 = componentsInChildren2.Length; j < num2; j++)
+							for (int rendererCount = showRenderers.Length; j < rendererCount; j++)
 							{
-								componentsInChildren2[j].material = showMaterial;
+								showRenderers[j].material = showMaterial;
 							}
 						}
 						}
@@ -260,11 +260,11 @@ public class ObstacleController : MonoBehaviour
 		if (rocketEffect != null)
 		{
 			Material showMaterial = GetComponent<RocketEffect>().GetShowMaterial();
-			Transform[] componentsInChildren = rocketEffect.GetComponentsInChildren<Transform>();
+			Transform[] showTransforms = rocketEffect.GetComponentsInChildren<Transform>();
 			int i = 0;
-			for (int num = componentsInChildren.Length; i < num; i++)
+			for (int transformCount = showTransforms.Length; i < transformCount; i++)
 			{
-				componentsInChildren[i].gameObject.layer = base.gameObject.layer;
+				showTransforms[i].gameObject.layer = base.gameObject.layer;
 			}
 			// A follow obstacle keeps its move controller enabled; every other obstacle stops
 			// moving when destroyed.
@@ -294,17 +294,17 @@ public class ObstacleController : MonoBehaviour
 			base.transform.parent.parent.gameObject.SetActive(false);
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().ChangeLevel();
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
-			GameObject gameObject = UnityEngine.Object.Instantiate(rocketEffect);
-			gameObject.transform.parent = base.transform.parent.parent.parent.transform;
-			gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-			gameObject.transform.position = GetComponent<RocketEffect>().GetPosition().position;
+			GameObject showEffect = UnityEngine.Object.Instantiate(rocketEffect);
+			showEffect.transform.parent = base.transform.parent.parent.parent.transform;
+			showEffect.transform.localScale = new Vector3(1f, 1f, 1f);
+			showEffect.transform.position = GetComponent<RocketEffect>().GetPosition().position;
 			if (showMaterial != null)
 			{
-				Renderer[] componentsInChildren2 = gameObject.GetComponentsInChildren<Renderer>();
+				Renderer[] showRenderers = showEffect.GetComponentsInChildren<Renderer>();
 				int j = 0;
-				for (int num2 = componentsInChildren2.Length; j < num2; j++)
+				for (int rendererCount = showRenderers.Length; j < rendererCount; j++)
 				{
-					componentsInChildren2[j].material = showMaterial;
+					showRenderers[j].material = showMaterial;
 				}
 			}
 		}
@@ -333,14 +333,14 @@ public class ObstacleController : MonoBehaviour
 			DDEvent.SendEvent(GameEventType.SnakeFollowSpeed_跟随速度变化, null);
 			GamePref.sInstance.mFollowTimer++;
 		}
-		GameController[] componentsInChildren3 = GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentsInChildren<GameController>();
-		if (componentsInChildren3.Length <= 0)
+		GameController[] gameControllers = GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentsInChildren<GameController>();
+		if (gameControllers.Length <= 0)
 		{
 			return;
 		}
 		// Converts the effect position from the game camera's view into the coin canvas camera's
 		// world space, so the coin appears over the obstacle on screen.
-		Vector3 position = componentsInChildren3[0].GetCamera().GetComponent<Camera>().WorldToViewportPoint(GetComponent<RocketEffect>().GetPosition().position);
+		Vector3 position = gameControllers[0].GetCamera().GetComponent<Camera>().WorldToViewportPoint(GetComponent<RocketEffect>().GetPosition().position);
 		Vector3 vec = GameObject.Find("/GameSceneCanvas (1)/Main Camera").GetComponent<Camera>().ViewportToWorldPoint(position);
 		// The multiply by 100 is undone by the divide by 100 below, leaving x and y unchanged and
 		// z fixed at -1.
@@ -445,12 +445,12 @@ public class ObstacleController : MonoBehaviour
 
 	public GameObject CreateFollowParent(GameObject aGo, Transform parent)
 	{
-		GameObject gameObject = UnityEngine.Object.Instantiate(mFollowPrefab);
-		gameObject.transform.parent = parent;
-		gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-		gameObject.transform.LookAt(aGo.transform.position);
-		return gameObject;
+		GameObject follow = UnityEngine.Object.Instantiate(mFollowPrefab);
+		follow.transform.parent = parent;
+		follow.transform.localScale = new Vector3(1f, 1f, 1f);
+		follow.transform.localPosition = new Vector3(0f, 0f, 0f);
+		follow.transform.LookAt(aGo.transform.position);
+		return follow;
 	}
 
 	public void InitObstacleState(object data)
@@ -494,15 +494,15 @@ public class ObstacleController : MonoBehaviour
 
 	private List<Vector3> GetObstacleMoveVector()
 	{
-		List<Vector3> list = new List<Vector3>();
-		float num2 = Vector3.Distance(base.transform.position, GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentInChildren<GameController>().GetPropParent().transform.position);
-		GameObject gameObject = GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentInChildren<GameController>().GetSnake().gameObject;
-		float num3 = Vector3.Distance(base.transform.position, gameObject.transform.position);
+		List<Vector3> moveVectors = new List<Vector3>();
+		float propDistance = Vector3.Distance(base.transform.position, GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentInChildren<GameController>().GetPropParent().transform.position);
+		GameObject snake = GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentInChildren<GameController>().GetSnake().gameObject;
+		float snakeDistance = Vector3.Distance(base.transform.position, snake.transform.position);
 		// Chord angle in degrees: 2·asin(d / 2r). If d is greater than 2r the asin result is NaN.
 		// The list is returned empty.
-		float num4 = 2f * (Mathf.Asin(num3 / (2f * num2)) * 360f / ((float)Math.PI * 2f));
-		DDLog.Log(base.transform.parent.gameObject.name, num2, num3, num4);
-		return list;
+		float chordAngle = 2f * (Mathf.Asin(snakeDistance / (2f * propDistance)) * 360f / ((float)Math.PI * 2f));
+		DDLog.Log(base.transform.parent.gameObject.name, propDistance, snakeDistance, chordAngle);
+		return moveVectors;
 	}
 
 	public GameObject GetLine()
@@ -528,11 +528,11 @@ public class ObstacleController : MonoBehaviour
 		if (rocketEffect != null)
 		{
 			Material showMaterial = GetComponent<RocketEffect>().GetShowMaterial();
-			Transform[] componentsInChildren = rocketEffect.GetComponentsInChildren<Transform>();
+			Transform[] showTransforms = rocketEffect.GetComponentsInChildren<Transform>();
 			int i = 0;
-			for (int num = componentsInChildren.Length; i < num; i++)
+			for (int transformCount = showTransforms.Length; i < transformCount; i++)
 			{
-				componentsInChildren[i].gameObject.layer = base.gameObject.layer;
+				showTransforms[i].gameObject.layer = base.gameObject.layer;
 			}
 			if (!mIsFollow)
 			{
@@ -554,17 +554,17 @@ public class ObstacleController : MonoBehaviour
 			base.transform.parent.parent.gameObject.SetActive(false);
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().ChangeLevel();
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
-			GameObject gameObject = UnityEngine.Object.Instantiate(rocketEffect);
-			gameObject.transform.parent = base.transform.parent.parent.parent.transform;
-			gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
-			gameObject.transform.position = GetComponent<RocketEffect>().GetPosition().position;
+			GameObject showEffect = UnityEngine.Object.Instantiate(rocketEffect);
+			showEffect.transform.parent = base.transform.parent.parent.parent.transform;
+			showEffect.transform.localScale = new Vector3(1f, 1f, 1f);
+			showEffect.transform.position = GetComponent<RocketEffect>().GetPosition().position;
 			if (showMaterial != null)
 			{
-				Renderer[] componentsInChildren2 = gameObject.GetComponentsInChildren<Renderer>();
+				Renderer[] showRenderers = showEffect.GetComponentsInChildren<Renderer>();
 				int j = 0;
-				for (int num2 = componentsInChildren2.Length; j < num2; j++)
+				for (int rendererCount = showRenderers.Length; j < rendererCount; j++)
 				{
-					componentsInChildren2[j].material = showMaterial;
+					showRenderers[j].material = showMaterial;
 				}
 			}
 		}
@@ -587,12 +587,12 @@ public class ObstacleController : MonoBehaviour
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().ChangeLevel();
 			GameObject.Find("/GameSceneCanvas/GameAI").GetComponent<GameAI>().CheckIsSuccseeed();
 		}
-		GameController[] componentsInChildren3 = GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentsInChildren<GameController>();
-		if (componentsInChildren3.Length <= 0)
+		GameController[] gameControllers = GameObject.Find("/GameSceneCanvas/GameSceneParent").GetComponentsInChildren<GameController>();
+		if (gameControllers.Length <= 0)
 		{
 			return;
 		}
-		Vector3 position = componentsInChildren3[0].GetCamera().GetComponent<Camera>().WorldToViewportPoint(GetComponent<RocketEffect>().GetPosition().position);
+		Vector3 position = gameControllers[0].GetCamera().GetComponent<Camera>().WorldToViewportPoint(GetComponent<RocketEffect>().GetPosition().position);
 		Vector3 vec = GameObject.Find("/GameSceneCanvas (1)/Main Camera").GetComponent<Camera>().ViewportToWorldPoint(position);
 		vec *= 100f;
 		GameObject.Find("/GameSceneCanvas (1)/GameSceneShowCoinEffectParent").GetComponent<ShowCoinEffectParent>().CreateShowCoin(CoinType.RGCoin, new Vector3(vec.x / 100f, vec.y / 100f, -1f), 1);

@@ -41,10 +41,10 @@ public class SnakeBodyController : MonoBehaviour
 			if (!mIsShow)
 			{
 				// Segment names are their integer index; a non-numeric name throws here.
-				int num = int.Parse(base.name);
+				int index = int.Parse(base.name);
 				// When the last segment first appears, the exit door's trigger is switched on one
 				// second later.
-				if (num == GamePref.sInstance.mSnakeBodyCount - 1)
+				if (index == GamePref.sInstance.mSnakeBodyCount - 1)
 				{
 					this.DelayCall(1f, delegate
 					{
@@ -55,10 +55,9 @@ public class SnakeBodyController : MonoBehaviour
 					});
 				}
 				base.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
-				int num2 = int.Parse(base.gameObject.name);
 				// Segments 0 and 1 keep their collider off, which avoids colliding with the head
 				// immediately.
-				if (num2 > 1)
+				if (index > 1)
 				{
 					GetComponent<SphereCollider>().enabled = true;
 				}
@@ -74,30 +73,30 @@ public class SnakeBodyController : MonoBehaviour
 		// Segment i uses spacing i; indices past the list reuse the last entry, e.g. 5 entries
 		// give segment 7 spacing from index 4.
 		List<float> snakeDis = mSnakeController.GetSnakeDis();
-		List<float> list = new List<float>();
+		List<float> spacings = new List<float>();
 		int count = snakeDis.Count;
 		List<GameObject> snakeBody = base.transform.parent.GetComponent<SnakeParent>().GetSnakeBody();
 		for (int i = 0; i < snakeDis.Count; i++)
 		{
-			list.Add(snakeDis[i]);
+			spacings.Add(snakeDis[i]);
 		}
 		// Segment "0" follows the head; every other segment follows the previous body entry.
 		if (base.name == "0")
 		{
 			mFollowGameObject = mSnakeController.gameObject;
-			mMaxDis = list[0];
+			mMaxDis = spacings[0];
 			return;
 		}
-		int num = int.Parse(base.gameObject.name);
-		if (num > count - 1)
+		int index = int.Parse(base.gameObject.name);
+		if (index > count - 1)
 		{
-			mMaxDis = list[count - 1];
+			mMaxDis = spacings[count - 1];
 		}
 		else
 		{
-			mMaxDis = list[num];
+			mMaxDis = spacings[index];
 		}
-		mFollowGameObject = snakeBody[num - 1];
+		mFollowGameObject = snakeBody[index - 1];
 	}
 
 	public GameObject[] GetSnakeSkins()
@@ -131,10 +130,10 @@ public class SnakeBodyController : MonoBehaviour
 
 	private void TurnTo()
 	{
-		Vector3 vector = mFollowGameObject.transform.localPosition - base.transform.localPosition;
+		Vector3 toFollow = mFollowGameObject.transform.localPosition - base.transform.localPosition;
 		// Atan2(x, y) measures the angle from the up axis, and negating it turns local up toward
 		// the target, matching Translate(Vector3.up).
-		float z = Mathf.Atan2(vector.x, vector.y) * Mathf.Rad2Deg;
+		float z = Mathf.Atan2(toFollow.x, toFollow.y) * Mathf.Rad2Deg;
 		base.transform.rotation = Quaternion.Euler(0f, 0f, 0f - z);
 	}
 }
