@@ -403,9 +403,9 @@ public class Snake : MonoBehaviour
                     ;
                     GameObject.Destroy(collider.gameObject);
 
-                    // While a bomb's shrink sequence runs, mIsEndBomb is false. Candies are then
-                    // only counted in mBombAddCandyCount, and DestroyBomb grows the snake by that
-                    // amount afterwards.
+                    // While a bomb's shrink sequence runs, mIsEndBomb is false. Candies then do
+                    // not grow the snake at once: they are counted in mBombAddCandyCount, and
+                    // DestroyBomb grows the snake by that amount afterwards.
                     if (mIsEndBomb == true)
                     {
                         AddSnakeBody();
@@ -1333,13 +1333,12 @@ public class Snake : MonoBehaviour
                 mSnakeBody[i].SetActive(false);
             }
         }
-        // Candies eaten during the bomb are added back now, after the cut, and counted as eaten
-        // again.
+        // Candies eaten during the bomb are added back now, after the cut. They were already
+        // counted as eaten on pickup.
         if (GamePref.sInstance.mBombAddCandyCount > 0)
         {
             for (int i = 0; i < GamePref.sInstance.mBombAddCandyCount; i++)
             {
-                GamePref.sInstance.mCandyNumber++;
                 AddSnakeBody();
             }
         }

@@ -235,6 +235,16 @@ public class PlayJobTests : GameTest
         Assert.Equal(3, lPref.mSnakeBodyCount);
         Assert.True(Get<GameObject[]>(lSnake, "mSnakeBody")[2].activeSelf);
 
+        // A candy eaten while a bomb cuts the body is counted once, on pickup; the bomb's end only
+        // grows the snake by it.
+        GameObject lBomb = new GameObject("Bomb");
+        lBomb.tag = "Bomb";
+        lSnake.SendMessage("OnTriggerEnter", lBomb.AddComponent<SphereCollider>());
+        lSnake.SendMessage("OnTriggerEnter", lCandies[2].GetComponent<Collider>());
+        EnginePlayer.Run(0.5f);
+        Assert.Equal(2, lPref.mCandyNumber);
+        Assert.Equal(3, lPref.mSnakeBodyCount);
+
         GameObject lObstacle = lPref.mShowObstacleParent[0].GetComponent<NewObstacleParent>().GetChildrenObstacle();
         lSnake.SendMessage("OnTriggerEnter", lObstacle.GetComponent<Collider>());
         Assert.Equal(GamePref.GameState.GameOver, lPref.mGameState);
